@@ -1,0 +1,4 @@
+namespace MIRAREN
+{
+	public delegate void ActiveSessionChanged(int iSessionIndex);
+}

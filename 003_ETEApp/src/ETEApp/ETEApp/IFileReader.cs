@@ -1,0 +1,10 @@
+using System.IO;
+
+namespace MIRAREN
+{
+	public interface IFileReader
+	{
+		bool CustomKeyboardFileExists();
+		Stream GetFileData();
+	}
+}

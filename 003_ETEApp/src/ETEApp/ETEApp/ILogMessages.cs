@@ -1,0 +1,7 @@
+namespace MIRAREN
+{
+	public interface ILogMessages
+	{
+		void LogMessage (string message);
+	}
+}

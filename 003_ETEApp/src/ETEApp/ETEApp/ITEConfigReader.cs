@@ -1,0 +1,7 @@
+namespace MIRAREN
+{
+	public interface ITEConfigReader
+	{
+		void CreateFolderStructure();
+	}
+}

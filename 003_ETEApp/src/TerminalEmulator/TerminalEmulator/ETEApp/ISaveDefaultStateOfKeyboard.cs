@@ -1,0 +1,8 @@
+namespace MIRAREN
+{
+	public interface ISaveDefaultStateForKeyboard
+	{
+	    void SaveDefaultStateForCustomKeyboard();
+
+	}
+}

@@ -1,0 +1,7 @@
+namespace TEConfigReader
+{
+	public interface IConfigBaseReader
+	{
+	     TEConfiguration LoadTEConfiguration(string strFilePath);
+	}
+}

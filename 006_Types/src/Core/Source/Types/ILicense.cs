@@ -1,0 +1,4 @@
+using Xamarin.Forms;
+namespace MIRAREN.Types
+{
+}

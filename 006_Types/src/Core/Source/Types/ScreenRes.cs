@@ -1,0 +1,17 @@
+namespace MIRAREN.Types
+{
+    public class ScreenRes
+    {
+        public int rows
+        {
+            get;
+            set;
+        }
+
+        public int cols
+        {
+            get;
+            set;
+        }
+    }
+}

@@ -1,0 +1,147 @@
+using System;
+using Android.Runtime;
+
+namespace Jcifs.Dcerpc.Ndr
+{
+	// Metadata.xml XPath class reference: path="/api/package[@name='jcifs.dcerpc.ndr']/class[@name='NdrHyper']"
+	[Register ("jcifs/dcerpc/ndr/NdrHyper", DoNotGenerateAcw=true)]
+	public class NdrHyper : global::Jcifs.Dcerpc.Ndr.NdrObject {
+		// Metadata.xml XPath field reference: path="/api/package[@name='jcifs.dcerpc.ndr']/class[@name='NdrHyper']/field[@name='value']"
+		[Register ("value")]
+		public long Value {
+			get {
+				if (id_value_J == IntPtr.Zero)
+					id_value_J = JNIEnv.GetFieldID (class_ref, "value", "J");
+
+				return JNIEnv.GetLongField (Handle, id_value_J);
+			}
+			set {
+				if (id_value_J == IntPtr.Zero)
+					id_value_J = JNIEnv.GetFieldID (class_ref, "value", "J");
+				try {
+					JNIEnv.SetField (Handle, id_value_J, value);
+				} finally {
+				}
+			}
+		}
+
+		static IntPtr id_value_J;
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("jcifs/dcerpc/ndr/NdrHyper", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (NdrHyper); }
+		}
+
+		protected NdrHyper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_ctor_J;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='jcifs.dcerpc.ndr']/class[@name='NdrHyper']/constructor[@name='NdrHyper' and count(parameter)=1 and parameter[1][@type='long']]"
+		[Register (".ctor", "(J)V", "")]
+		public unsafe NdrHyper (long p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			if (Handle != IntPtr.Zero)
+				return;
+
+			const string __id = "(J)V";
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () != typeof (NdrHyper)) {
+					SetHandle (
+							JNIEnv.StartCreateInstance (GetType (), __id, __args),
+							JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, __id, __args);
+					return;
+				}
+
+				if (id_ctor_J == IntPtr.Zero)
+					id_ctor_J = JNIEnv.GetMethodID (class_ref, "<init>", "(J)V");
+				SetHandle (
+						JNIEnv.StartCreateInstance (class_ref, id_ctor_J, __args),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_J, __args);
+			} finally {
+			}
+		}
+
+		static Delegate cb_decode_Ljcifs_dcerpc_ndr_NdrBuffer_;
+#pragma warning disable 0169
+		static Delegate GetDecode_Ljcifs_dcerpc_ndr_NdrBuffer_Handler ()
+		{
+			if (cb_decode_Ljcifs_dcerpc_ndr_NdrBuffer_ == null)
+				cb_decode_Ljcifs_dcerpc_ndr_NdrBuffer_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_Decode_Ljcifs_dcerpc_ndr_NdrBuffer_);
+			return cb_decode_Ljcifs_dcerpc_ndr_NdrBuffer_;
+		}
+
+		static void n_Decode_Ljcifs_dcerpc_ndr_NdrBuffer_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Jcifs.Dcerpc.Ndr.NdrHyper __this = global::Java.Lang.Object.GetObject<global::Jcifs.Dcerpc.Ndr.NdrHyper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Jcifs.Dcerpc.Ndr.NdrBuffer p0 = global::Java.Lang.Object.GetObject<global::Jcifs.Dcerpc.Ndr.NdrBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.Decode (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_decode_Ljcifs_dcerpc_ndr_NdrBuffer_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='jcifs.dcerpc.ndr']/class[@name='NdrHyper']/method[@name='decode' and count(parameter)=1 and parameter[1][@type='jcifs.dcerpc.ndr.NdrBuffer']]"
+		[Register ("decode", "(Ljcifs/dcerpc/ndr/NdrBuffer;)V", "GetDecode_Ljcifs_dcerpc_ndr_NdrBuffer_Handler")]
+		public override unsafe void Decode (global::Jcifs.Dcerpc.Ndr.NdrBuffer p0)
+		{
+			if (id_decode_Ljcifs_dcerpc_ndr_NdrBuffer_ == IntPtr.Zero)
+				id_decode_Ljcifs_dcerpc_ndr_NdrBuffer_ = JNIEnv.GetMethodID (class_ref, "decode", "(Ljcifs/dcerpc/ndr/NdrBuffer;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_decode_Ljcifs_dcerpc_ndr_NdrBuffer_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "decode", "(Ljcifs/dcerpc/ndr/NdrBuffer;)V"), __args);
+			} finally {
+			}
+		}
+
+		static Delegate cb_encode_Ljcifs_dcerpc_ndr_NdrBuffer_;
+#pragma warning disable 0169
+		static Delegate GetEncode_Ljcifs_dcerpc_ndr_NdrBuffer_Handler ()
+		{
+			if (cb_encode_Ljcifs_dcerpc_ndr_NdrBuffer_ == null)
+				cb_encode_Ljcifs_dcerpc_ndr_NdrBuffer_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr>) n_Encode_Ljcifs_dcerpc_ndr_NdrBuffer_);
+			return cb_encode_Ljcifs_dcerpc_ndr_NdrBuffer_;
+		}
+
+		static void n_Encode_Ljcifs_dcerpc_ndr_NdrBuffer_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0)
+		{
+			global::Jcifs.Dcerpc.Ndr.NdrHyper __this = global::Java.Lang.Object.GetObject<global::Jcifs.Dcerpc.Ndr.NdrHyper> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Jcifs.Dcerpc.Ndr.NdrBuffer p0 = global::Java.Lang.Object.GetObject<global::Jcifs.Dcerpc.Ndr.NdrBuffer> (native_p0, JniHandleOwnership.DoNotTransfer);
+			__this.Encode (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_encode_Ljcifs_dcerpc_ndr_NdrBuffer_;
+		// Metadata.xml XPath method reference: path="/api/package[@name='jcifs.dcerpc.ndr']/class[@name='NdrHyper']/method[@name='encode' and count(parameter)=1 and parameter[1][@type='jcifs.dcerpc.ndr.NdrBuffer']]"
+		[Register ("encode", "(Ljcifs/dcerpc/ndr/NdrBuffer;)V", "GetEncode_Ljcifs_dcerpc_ndr_NdrBuffer_Handler")]
+		public override unsafe void Encode (global::Jcifs.Dcerpc.Ndr.NdrBuffer p0)
+		{
+			if (id_encode_Ljcifs_dcerpc_ndr_NdrBuffer_ == IntPtr.Zero)
+				id_encode_Ljcifs_dcerpc_ndr_NdrBuffer_ = JNIEnv.GetMethodID (class_ref, "encode", "(Ljcifs/dcerpc/ndr/NdrBuffer;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod (Handle, id_encode_Ljcifs_dcerpc_ndr_NdrBuffer_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "encode", "(Ljcifs/dcerpc/ndr/NdrBuffer;)V"), __args);
+			} finally {
+			}
+		}
+
+	}
+}

@@ -1,0 +1,19 @@
+using Java.Interop;
+using System;
+
+namespace Java.Interop {
+	internal class __TypeRegistrations {
+		public static void RegisterPackages ()
+		{
+			TypeManager.RegisterPackages (new string[] {}, new Converter<string, Type>[] {});
+		}
+
+		static Type Lookup (string[] mappings, string javaType)
+		{
+			string m = TypeManager.LookupTypeMapping (mappings, javaType);
+			if (m == null)
+				return null;
+			return Type.GetType (m);
+		}
+	}
+}
