@@ -1,0 +1,14 @@
+/*
+ * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
+ * Written from the C# binding in 001_DataCollectionLib (com/honeywell/aidc/ScannerUnavailableException,
+ * a sealed subclass of AidcException).
+ */
+package com.honeywell.aidc;
+
+public final class ScannerUnavailableException extends AidcException {
+    private static final long serialVersionUID = 1L;
+
+    public ScannerUnavailableException(String message) {
+        super(message);
+    }
+}
