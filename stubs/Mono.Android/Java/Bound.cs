@@ -35,6 +35,48 @@ namespace Java.IO
 	{
 		protected PrintStream (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
+
+	[Register ("java/io/OutputStream", DoNotGenerateAcw = true)]
+	public abstract class OutputStream : Java.Lang.Object
+	{
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get { return JNIEnv.FindClass ("java/io/OutputStream", ref java_class_handle); }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override Type ThresholdType {
+			get { return typeof (OutputStream); }
+		}
+
+		protected OutputStream (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_close;
+		[Register ("close", "()V", "GetCloseHandler")]
+		public virtual void Close ()
+		{
+			if (id_close == IntPtr.Zero)
+				id_close = JNIEnv.GetMethodID (class_ref, "close", "()V");
+			JNIEnv.CallVoidMethod (Handle, id_close);
+		}
+
+		static IntPtr id_write_arrayB;
+		[Register ("write", "([B)V", "GetWrite_arrayBHandler")]
+		public virtual void Write (byte[] buffer)
+		{
+			if (id_write_arrayB == IntPtr.Zero)
+				id_write_arrayB = JNIEnv.GetMethodID (class_ref, "write", "([B)V");
+			IntPtr native_buffer = JNIEnv.NewArray (buffer);
+			try {
+				JNIEnv.CallVoidMethod (Handle, id_write_arrayB, new JValue (native_buffer));
+			} finally {
+				JNIEnv.DeleteLocalRef (native_buffer);
+			}
+		}
+	}
 }
 
 namespace Java.Net
@@ -67,7 +109,21 @@ namespace Java.Net
 	[Register ("java/net/URLConnection", DoNotGenerateAcw = true)]
 	public abstract class URLConnection : Java.Lang.Object
 	{
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get { return JNIEnv.FindClass ("java/net/URLConnection", ref java_class_handle); }
+		}
+
 		protected URLConnection (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		static IntPtr id_connect;
+		[Register ("connect", "()V", "GetConnectHandler")]
+		public virtual void Connect ()
+		{
+			if (id_connect == IntPtr.Zero)
+				id_connect = JNIEnv.GetMethodID (class_ref, "connect", "()V");
+			JNIEnv.CallVoidMethod (Handle, id_connect);
+		}
 	}
 
 	[Register ("java/net/InetAddress", DoNotGenerateAcw = true)]

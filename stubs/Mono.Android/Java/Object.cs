@@ -21,7 +21,17 @@ namespace Java.Lang
 		}
 
 		public IntPtr Handle {
-			get { return handle; }
+			get { return GetPeerHandle (); }
+		}
+
+		// A C# class whose data lives on the C# side (a Bundle) makes its Java copy here.
+		protected virtual IntPtr GetPeerHandle ()
+		{
+			return handle;
+		}
+
+		public virtual Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return null; }
 		}
 
 		public Java.Interop.JniObjectReference PeerReference {
@@ -143,6 +153,10 @@ namespace Java.Lang
 
 		public IntPtr Handle {
 			get { return handle; }
+		}
+
+		public virtual Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return null; }
 		}
 
 		protected virtual IntPtr ThresholdClass {

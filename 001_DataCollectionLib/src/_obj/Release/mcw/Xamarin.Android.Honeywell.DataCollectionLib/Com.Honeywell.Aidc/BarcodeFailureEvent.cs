@@ -32,7 +32,7 @@ namespace Com.Honeywell.Aidc {
 		internal static readonly JniPeerMembers _members =  new XAPeerMembers ("com/honeywell/aidc/BarcodeFailureEvent", typeof (BarcodeFailureEvent));
 
 		// Metadata.xml XPath method reference: path="/api/package[@name='com.honeywell.aidc']/class[@name='BarcodeFailureEvent']/method[@name='getTimestamp' and count(parameter)=0]"
-		public string Timestamp {
+		public unsafe string Timestamp {
 			[Register ("getTimestamp", "()Ljava/lang/String;", "GetGetTimestampHandler")]
 			get {
 				return JNIEnv.GetString (_members.InstanceMethods.InvokeAbstractObjectMethod ("getTimestamp.()Ljava/lang/String;", this, null).Handle, JniHandleOwnership.TransferLocalRef)!;
