@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Com.Emulation.ETE.ETEPCL;
 using Xamarin.Forms;
 using Android.Runtime;
 using TEConfigReader;

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Xml.XPath;
-using Com.Emulation.ETE.ETEPCL;
 using MIRAREN;
-using ETETypes;
 
 namespace TEConfigReader
 {
@@ -19,7 +17,7 @@ namespace TEConfigReader
         public List<SessionConfiguration> m_ListOfSessions = new List<SessionConfiguration>();
         public ScanControl m_ScanControl = new ScanControl();
         public SnapshotSettings m_SnapShotSettings = new SnapshotSettings();
-        public RemoteHostOption m_RemoteHostOptions = new RemoteHostOption();
+        public RemoteHostOptions m_RemoteHostOptions = new RemoteHostOptions();
 
         string m_LANLETIXReserved;
         bool m_AllowHardKeyExit;
@@ -125,7 +123,7 @@ namespace TEConfigReader
         public int m_ScreenColumns;
         public int m_XOrigin;
         public int m_YOrigin;
-        public CursorMode_Pan m_ScreenMode = CursorMode_Pan.PAN_MODE_TRACK;
+        public CursorMode_Pan m_ScreenMode = CursorMode_Pan.CORNER_MODE;
         public short m_AnnunPosition;
         public bool m_KeyUpperCase;
         public short m_ScrollWindow;
@@ -138,8 +136,8 @@ namespace TEConfigReader
     public class DisplayOptions
     {
 
-        public CursorMode m_CursorMode = CursorMode.BLOCK;
-        public SelectFont m_SelectFont = SelectFont.TERMINAL120X45BOX;
+        public CursorMode m_CursorMode = CursorMode.Block;
+        public SelectFont m_SelectFont = SelectFont.Lucida_Console;
         public int CodePage;
         public bool m_bIgnoreBold;
         public bool m_bIgnoreCornerTaps;
