@@ -215,7 +215,7 @@ namespace MIRAREN.SessionManagement
                         m_objRebexScript.Terminal.Options.TerminalType = TerminalType.Vintax;
                         m_objRebexScript.Terminal.Options.FunctionKeysMode = FunctionKeysMode.Normal;
                         m_objRebexScript.Terminal.Options.HomeEndKeysMode = HomeEndKeysMode.Vintax;
-                        if(m_ConnectionParameters.m_EmulationType == (int)eEmulationType._3270)
+                        if(m_ConnectionParameters.m_EmulationType == (int)TEConfigReader.EMULATION.EMU_3270)
                         {
                             m_objRebexScript.Terminal.Options.Is5250Enabled = false;
                         }
@@ -273,6 +273,7 @@ namespace MIRAREN.SessionManagement
                         CloseConnection();
                         return false;
                     }
+                    RaiseEvent(TerminalState.Connected);
 
                     ProcessCommunication();
 
