@@ -174,6 +174,7 @@ namespace Android.OS
 			return entries.TryGetValue (key, out object v) ? v : null;
 		}
 
+		internal void Put (string key, object value) { entries [key] = value; }
 		public void PutString (string key, string value) { entries [key] = value; }
 		public void PutInt (string key, int value) { entries [key] = value; }
 		public void PutLong (string key, long value) { entries [key] = value; }
@@ -219,23 +220,3 @@ namespace Android.Graphics
 	}
 }
 
-namespace Android.Graphics
-{
-	// A bitmap; its size is read from its Java counterpart when one crosses JNI.
-	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
-	public sealed partial class Bitmap : Java.Lang.Object
-	{
-		internal Bitmap (IntPtr javaReference, JniHandleOwnership transfer)
-		{
-			IntPtr kls = JNIEnv.GetObjectClass (javaReference);
-			Width = JNIEnv.CallIntMethod (javaReference, JNIEnv.GetMethodID (kls, "getWidth", "()I"));
-			Height = JNIEnv.CallIntMethod (javaReference, JNIEnv.GetMethodID (kls, "getHeight", "()I"));
-			JNIEnv.DeleteLocalRef (kls);
-			if ((transfer & JniHandleOwnership.TransferLocalRef) != 0)
-				JNIEnv.DeleteLocalRef (javaReference);
-		}
-
-		public int Width { get; private set; }
-		public int Height { get; private set; }
-	}
-}

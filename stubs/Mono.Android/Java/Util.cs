@@ -169,3 +169,45 @@ namespace Java.Text
 		public DateFormatInvoker (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 	}
 }
+
+namespace Java.IO
+{
+	[Register ("java/io/File", DoNotGenerateAcw = true)]
+	public class File : Java.Lang.Object
+	{
+		static IntPtr java_class_handle;
+		static IntPtr class_ref {
+			get { return JNIEnv.FindClass ("java/io/File", ref java_class_handle); }
+		}
+
+		protected File (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		public File (string pathname) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			IntPtr p = JNIEnv.NewString (pathname);
+			try {
+				SetHandle (JNIEnv.NewObject (class_ref, JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/lang/String;)V"), new JValue (p)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (p);
+			}
+		}
+
+		string Call (string name)
+		{
+			return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, name, "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
+		}
+
+		bool Test (string name)
+		{
+			return JNIEnv.CallBooleanMethod (Handle, JNIEnv.GetMethodID (class_ref, name, "()Z"));
+		}
+
+		public string AbsolutePath { get { return Call ("getAbsolutePath"); } }
+		public string Path { get { return Call ("getPath"); } }
+		public string Name { get { return Call ("getName"); } }
+		public bool Exists () { return Test ("exists"); }
+		public bool IsDirectory { get { return Test ("isDirectory"); } }
+		public bool Delete () { return Test ("delete"); }
+		public bool Mkdirs () { return Test ("mkdirs"); }
+	}
+}

@@ -149,3 +149,14 @@ namespace Android.Runtime
 		}
 	}
 }
+
+namespace Android.Runtime
+{
+	// Resource ids are fixed when aapt makes them here: nothing to update at run time.
+	public static class ResourceIdManager
+	{
+		public static void UpdateIdValues ()
+		{
+		}
+	}
+}
