@@ -1,6 +1,8 @@
 // Stand-in for Xamarin.Forms, written for this project: the application and its pages.
+using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Threading.Tasks;
 
 namespace Xamarin.Forms
 {
@@ -66,6 +68,26 @@ namespace Xamarin.Forms
 		public IList<ToolbarItem> ToolbarItems
 		{
 			get { return m_toolbarItems; }
+		}
+
+		// Set by the platform to show an alert for a page: (page, title, message, accept, cancel), accept null for
+		// a one-button alert; its task ends with the answer (true for accept). While unset, no alert shows and the
+		// task of DisplayAlert never ends.
+		public static Func<Page, string, string, string, string, Task<bool>> AlertPresenter { get; set; }
+
+		public Task DisplayAlert(string title, string message, string cancel)
+		{
+			return DisplayAlert(title, message, null, cancel);
+		}
+
+		public Task<bool> DisplayAlert(string title, string message, string accept, string cancel)
+		{
+			Func<Page, string, string, string, string, Task<bool>> presenter = AlertPresenter;
+			if (presenter == null)
+			{
+				return new TaskCompletionSource<bool>().Task;
+			}
+			return presenter(this, title, message, accept, cancel);
 		}
 	}
 

@@ -24,7 +24,7 @@ namespace ClientHostCommLayerPCL
 					if (App.m_objConfigReader != null) {
 						bool blnIsApplyKeyMapping = App.m_objConfigReader.GetKeyMappingPreference;
 						var deviceOrientation = DependencyService.Get<IDeviceOrientation> ();
-						int orientation = deviceOrientation.GetOrientation ();
+						int orientation = (int) deviceOrientation.GetOrientation ();
 
 						if (blnIsApplyKeyMapping) {
 							if (strKey == App.m_objBasicLayout.m_keyToActivateMacro) {
