@@ -488,7 +488,7 @@ namespace MIRAREN
             get { return m_objConfigReader; }
         }        
         public Dictionary<int, object> m_genericDict = new Dictionary<int, object>();
-        public static object mediaPlayer  = null;
+        public static Android.Media.MediaPlayer mediaPlayer  = null;
         int m_ActiveSession;
         public void UpdateKeyLayout( string str , int emulation)
         {

@@ -69,7 +69,7 @@ namespace MIRAREN.Droid
         }
         public void ShowCustomKeyboard(TEConfigReader.EMULATION emualtionType)
         {
-            if (TEConfigReader.EMULATION.EMULATION_5250 == emualtionType)
+            if (TEConfigReader.EMULATION.EMU_5250 == emualtionType)
             {
                 is5250Flag = true;
                 ShowCustomKeyboard5250();
@@ -411,11 +411,11 @@ namespace MIRAREN.Droid
 
             if ((orient == SurfaceOrientation.Rotation90) || (orient == SurfaceOrientation.Rotation270))
             {
-                return DeviceOrientations.LANDSCAPE;
+                return DeviceOrientations.Landscape;
             }
             else
             {
-                return DeviceOrientations.PORTRATE;
+                return DeviceOrientations.Portrait;
             }
 
 

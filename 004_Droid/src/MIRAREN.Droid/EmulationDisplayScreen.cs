@@ -120,8 +120,8 @@ namespace MIRAREN.Droid
                 }
                 else
                 {
-                    m_screenMode = TEConfigReader.CursorMode_Pan.Dumb;
-                    m_panviaTouch = TEConfigReader.PanViaTouch.Enabled;
+                    m_screenMode = TEConfigReader.CursorMode_Pan.CORNER_MODE;
+                    m_panviaTouch = TEConfigReader.PanViaTouch.VIEW_PORT;
                 }
             }
             SetWillNotDraw(false);
@@ -475,7 +475,7 @@ namespace MIRAREN.Droid
                     switch (m_screenMode)
                     {
                         //Default Mode 
-                        case TEConfigReader.CursorMode_Pan.Default:
+                        case TEConfigReader.CursorMode_Pan.CENTER_CURSOR:
                             {
                                 m_forLoopColumnStart = 0;
                                 m_cursorxPosition = 0;
@@ -519,7 +519,7 @@ namespace MIRAREN.Droid
                             }
                             break;
 
-                        case TEConfigReader.CursorMode_Pan.Dumb:
+                        case TEConfigReader.CursorMode_Pan.CORNER_MODE:
                             {
                                 int cursorRow = SharedVirtualTerminal.DisplayVirtualTerminal.Screen.CursorTop;
                                 int cursorColumn = SharedVirtualTerminal.DisplayVirtualTerminal.Screen.CursorLeft;
@@ -573,7 +573,7 @@ namespace MIRAREN.Droid
                             }
                             break;
 
-                        case TEConfigReader.CursorMode_Pan.afterCursorPos:
+                        case TEConfigReader.CursorMode_Pan.LAZY_MODE:
                             {
                                 m_forLoopColumnStart = m_forLoopColumnPreviousState;
                                 m_forLoopRowStart = m_forLoopRowPreviousState;
@@ -632,7 +632,7 @@ namespace MIRAREN.Droid
                             }
                             break;
 
-                        case (TEConfigReader.CursorMode_Pan.Continuous):
+                        case (TEConfigReader.CursorMode_Pan.PAGE_MODE):
                             {
                                 int currentColumnPosition = SharedVirtualTerminal.DisplayVirtualTerminal.Screen.CursorLeft;
                                 int currentRowPosition = SharedVirtualTerminal.DisplayVirtualTerminal.Screen.CursorTop;

@@ -6,14 +6,11 @@ using Android.Util;
 using Android.OS;
 using Android.Media;
 
-using RebexTerminal;
 using Xamarin.Forms;
 using System.Collections.Generic;
 
-using HSMCommonPCLInterfaces;
 using MIRAREN;
 using MIRAREN.Types;
-using JCIFS.Library.SMB;
 
 namespace MIRAREN.Droid
 {

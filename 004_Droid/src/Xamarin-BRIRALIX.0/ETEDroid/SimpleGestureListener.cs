@@ -8,7 +8,6 @@ using Android.Content;
 using Android.Media;
 using Android.Util;
 using Android.OS;
-using RebexTerminal;
 
 namespace MIRAREN.Droid
 {

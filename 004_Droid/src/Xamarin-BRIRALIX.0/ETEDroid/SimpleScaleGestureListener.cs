@@ -7,7 +7,6 @@ using Android.Content;
 using Android.Media;
 using Android.Util;
 using Android.OS;
-using RebexTerminal;
 namespace MIRAREN.Droid
 {
 class SimpleScaleGestureListener : ScaleGestureDetector.SimpleOnScaleGestureListener

@@ -291,7 +291,7 @@ namespace MIRAREN.Droid
                 {
                     ValidateStrData(objParseData, strData);
                     CMDData cmdData = new CMDData();
-                    cmdData.enumOPRType = OPERATINGTYPE.NOR_STR_DATA;
+                    cmdData.enumOPRType = OPERATINGTYPE.TEXT;
                     cmdData.DataString = strData;
                     objParseData.m_nVariableCount += 1;
                     objParseData.arrCtrlData.Add(cmdData);
@@ -308,7 +308,7 @@ namespace MIRAREN.Droid
             bool ret = true;
             switch (objParseData.enumCMDType)
             {
-                case CMNDS.WAITFOR:
+                case CMNDS.WaitFor:
                     {
                         //check for length
                         //bug id: 4263294
@@ -321,7 +321,7 @@ namespace MIRAREN.Droid
                         //check for other control characters is not required for auto login
                     }
                     break;
-                case CMNDS.SEND:
+                case CMNDS.Send:
                     {
                         if (objParseData.m_nVariableCount > 1)
                         {
@@ -350,12 +350,12 @@ namespace MIRAREN.Droid
 
                 if(strTmp.Equals(data1))
                 {
-                    cmdD.enumOPRType = OPERATINGTYPE.RES_CTRL_DATA;
+                    cmdD.enumOPRType = OPERATINGTYPE.COMMAND;
                     cmdD.DataString = strTmp;
                 }
                 else
                 {
-                    cmdD.enumOPRType = OPERATINGTYPE.NOR_CTRL_DATA;
+                    cmdD.enumOPRType = OPERATINGTYPE.CTRLKEY;
                     cmdD.DataString = data1;
                 }
                 objParseData.arrCtrlData.Add(cmdD);
@@ -371,13 +371,13 @@ namespace MIRAREN.Droid
             {
                 if (count == 0)
                 {
-                    cmdD.enumOPRType = OPERATINGTYPE.NOR_STR_DATA;
+                    cmdD.enumOPRType = OPERATINGTYPE.TEXT;
                     cmdD.DataString = variable.ToString();
                 }
                 else
                 {
                     VariableInfo varInfo = new VariableInfo();
-                    varInfo.enumOperandType = OPERANDTYPES.NORMAL_STRING_VARIABLE;
+                    varInfo.enumOperandType = OPERANDTYPES.TEXT_OPR;
                     varInfo.operValue = variable.ToString();
                     cmdD.lstVarInfo.Add(varInfo);
                 }
@@ -543,7 +543,7 @@ namespace MIRAREN.Droid
                 {
                     switch (cmdD.enumOPRType)
                     {
-                        case OPERATINGTYPE.NOR_CTRL_DATA:
+                        case OPERATINGTYPE.CTRLKEY:
                             {
                                 string ctrlKeyAscii = m_CtrlKeyList[strTmp];
                                 if (!string.IsNullOrEmpty(ctrlKeyAscii))
@@ -553,12 +553,12 @@ namespace MIRAREN.Droid
                                 m_objTelnetConnection.SendAndProcessData(strTmp);
                                 break;
                             }
-                        case OPERATINGTYPE.RES_CTRL_DATA:
+                        case OPERATINGTYPE.COMMAND:
                             {
                                 m_objTelnetConnection.SendAndProcessData(strTmp);
                                 break;
                             }
-                        case OPERATINGTYPE.NOR_STR_DATA:
+                        case OPERATINGTYPE.TEXT:
                             {
                                 m_objTelnetConnection.SendAndProcessData(strTmp);
                                 break;
@@ -602,12 +602,12 @@ namespace MIRAREN.Droid
                 CMNDS enumCmd = objCommand.ECommand;                
                 switch (enumCmd)
                 {
-                    case CMNDS.SEND:
+                    case CMNDS.Send:
                         TESend(objCommand.CommandData);
                         i--;
                         break;
 
-                    case CMNDS.WAITFOR:
+                    case CMNDS.WaitFor:
                         TEWait(objCommand.CommandData, ts);
                         if (m_bMatched)
                         {

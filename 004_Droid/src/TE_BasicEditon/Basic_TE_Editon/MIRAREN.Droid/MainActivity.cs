@@ -1394,13 +1394,13 @@ namespace MIRAREN.Droid
             {
                 switch ((int)mlstOfSessionConfiguration[iSessionIndex].m_listHostInformation[0].m_Emulation)
                 {
-                    case (int)TEConfigReader.EMULATION.IBM3270:
+                    case (int)TEConfigReader.EMULATION.EMU_3270:
                         strEmulationText = GetString(Resource.String.emulation_ibm3270);
                         break;
-                    case (int)TEConfigReader.EMULATION.IBM5250:
+                    case (int)TEConfigReader.EMULATION.EMU_5250:
                         strEmulationText = GetString(Resource.String.emulation_ibm5250);
                         break;
-                    case (int)TEConfigReader.EMULATION.VT220:
+                    case (int)TEConfigReader.EMULATION.EMU_VT_ANSI:
                         strEmulationText = GetString(Resource.String.emulation_vt220);
                         break;
                     default:
@@ -2043,7 +2043,7 @@ namespace MIRAREN.Droid
             int sessionType = (int)mlstOfSessionConfiguration[sessionId].m_listHostInformation[0].m_Emulation;
             bool IsFieldExitEnabled = mlstOfSessionConfiguration[sessionId].m_5250Options.m_FieldExitOnScan;
 
-            if ((int)TEConfigReader.EMULATION.IBM5250 == sessionType)
+            if ((int)TEConfigReader.EMULATION.EMU_5250 == sessionType)
             {
                 QueueForKeyListener.Enqueue(e.Data, true);
 
