@@ -75,6 +75,14 @@ namespace Android.App
 			return Window.DecorView.FindViewById<T> (id);
 		}
 
+		public void AddContentView (View view, ViewGroup.LayoutParams @params)
+		{
+			view.LayoutParameters = @params;
+			((ViewGroup) Window.DecorView).AddView (view);
+		}
+
+		public ScreenOrientation RequestedOrientation { get; set; }
+
 		public View CurrentFocus {
 			get { return Window.CurrentFocus; }
 		}
@@ -172,6 +180,11 @@ namespace Android.App
 		{
 			mResultCode = resultCode;
 			mResultData = data;
+		}
+
+		internal void MarkFinishing ()
+		{
+			finishing = true;
 		}
 
 		public virtual void Finish ()

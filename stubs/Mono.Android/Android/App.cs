@@ -199,7 +199,7 @@ namespace Android.Content
 
 namespace Android.Content.Res
 {
-	public class AssetManager
+	public partial class AssetManager
 	{
 		// The app's assets: MIRAREN_ASSETS, else the Assets folder beside the app's assemblies.
 		public static string AssetsDirectory = System.Environment.GetEnvironmentVariable ("MIRAREN_ASSETS") ?? Path.Combine (AppContext.BaseDirectory, "Assets");

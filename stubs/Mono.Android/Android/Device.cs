@@ -118,6 +118,24 @@ namespace Android.StandIn
 			}
 		}
 
+		// The device's model and serial number.
+		public static string Model = "CT60", Serial = "MIRAREN0001";
+
+		// The app's process was ended (Process.KillProcess): its activities are closed.
+		public static event Action Killed;
+
+		internal static void Kill ()
+		{
+			lock (Activities)
+				foreach (Activity a in Activities.ToList ())
+					a.MarkFinishing ();
+			Looper.MainLooper.Post (() => {
+				while (TopActivity != null)
+					FinishActivity (TopActivity);
+				Killed?.Invoke ();
+			});
+		}
+
 		// Stops the app: every activity is paused, stopped and destroyed.
 		public static void Shutdown ()
 		{

@@ -199,6 +199,11 @@ namespace Android.Graphics
 			}
 		}
 
+		public void DrawText (string text, int start, int end, float x, float y, Paint paint)
+		{
+			DrawText (text.Substring (start, end - start), x, y, paint);
+		}
+
 		public void DrawText (char[] text, int index, int count, float x, float y, Paint paint)
 		{
 			DrawText (new string (text, index, count), x, y, paint);

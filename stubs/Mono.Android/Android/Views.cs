@@ -74,6 +74,10 @@ namespace Android.Views
 		public StatusBarVisibility SystemUiVisibility { get; set; }
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public Color BackgroundColor { get; private set; }
+		public int PaddingLeft { get; private set; }
+		public int PaddingTop { get; private set; }
+		public int PaddingRight { get; private set; }
+		public int PaddingBottom { get; private set; }
 
 		public IViewParent Parent {
 			get { return parent as IViewParent; }
@@ -204,6 +208,14 @@ namespace Android.Views
 		public event EventHandler<TouchEventArgs> Touch;
 		public event EventHandler Click;
 		public event EventHandler<KeyEventArgs> KeyPress;
+
+		public void SetOnKeyListener (IOnKeyListener l) { }
+
+		public void StartAnimation (Android.Views.Animations.Animation animation) { }
+
+		public interface IOnKeyListener
+		{
+		}
 
 		public bool HasOnClickListeners {
 			get { return Click != null; }

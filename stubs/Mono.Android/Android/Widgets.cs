@@ -53,6 +53,13 @@ namespace Android.Widget
 
 		public GravityFlags Gravity { get; set; }
 
+		public class EditorActionEventArgs : HandledEventArgs
+		{
+			public EditorActionEventArgs (bool handled, ImeAction actionId, KeyEvent e) : base (handled) { ActionId = actionId; Event = e; }
+			public ImeAction ActionId { get; }
+			public KeyEvent Event { get; }
+		}
+
 		public void SetText (string value) { Text = value; }
 		public void SetTextColor (Color color) { mPaint.Color = color; Invalidate (); }
 		public void SetTypeface (Typeface tf, TypefaceStyle style) { mPaint.SetTypeface (Typeface.Create (tf, style)); }
@@ -197,13 +204,6 @@ namespace Android.Widget
 			canvas.DrawLine (0, Height - 2, Width, Height - 2, line);
 			base.OnDraw (canvas);
 		}
-	}
-
-	public class EditorActionEventArgs : HandledEventArgs
-	{
-		public EditorActionEventArgs (bool handled, ImeAction actionId, KeyEvent e) : base (handled) { ActionId = actionId; Event = e; }
-		public ImeAction ActionId { get; }
-		public KeyEvent Event { get; }
 	}
 
 	public class ImageView : View

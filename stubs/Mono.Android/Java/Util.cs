@@ -211,3 +211,30 @@ namespace Java.IO
 		public bool Mkdirs () { return Test ("mkdirs"); }
 	}
 }
+
+namespace Java.IO
+{
+	[Register ("java/io/FileDescriptor", DoNotGenerateAcw = true)]
+	public sealed class FileDescriptor : Java.Lang.Object
+	{
+		internal FileDescriptor (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+
+	[Register ("java/io/FileInputStream", DoNotGenerateAcw = true)]
+	public class FileInputStream : Java.Lang.Object
+	{
+		static IntPtr java_class_handle;
+		static IntPtr class_ref {
+			get { return JNIEnv.FindClass ("java/io/FileInputStream", ref java_class_handle); }
+		}
+
+		public FileInputStream (File file) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			SetHandle (JNIEnv.NewObject (class_ref, JNIEnv.GetMethodID (class_ref, "<init>", "(Ljava/io/File;)V"), new JValue (file)), JniHandleOwnership.TransferLocalRef);
+		}
+
+		public FileDescriptor FD {
+			get { return GetObject<FileDescriptor> (JNIEnv.CallObjectMethod (Handle, JNIEnv.GetMethodID (class_ref, "getFD", "()Ljava/io/FileDescriptor;")), JniHandleOwnership.TransferLocalRef); }
+		}
+	}
+}
