@@ -5,3 +5,6 @@ using Xamarin.Forms;
 [assembly: Dependency(typeof(MIRAREN.Droid.DroidTECommonReader))]
 [assembly: Dependency(typeof(MIRAREN.Droid.DroidTECloseApp))]
 [assembly: Dependency(typeof(MIRAREN.Droid.DroidKeyboardHelper))]
+[assembly: Dependency(typeof(MIRAREN.Droid.CustomSnapshotView))]
+[assembly: Dependency(typeof(MIRAREN.Droid.PrintScreenView))]
+[assembly: Dependency(typeof(MIRAREN.Droid.LicenseImplementation))]

@@ -199,6 +199,64 @@ namespace Android.StandIn
 			}
 		}
 
+		// Two fingers from the centre of the screen, apart (out) or together (in).
+		public static void Pinch (bool outward)
+		{
+			float cx = ScreenWidth / 2f, cy = ScreenHeight / 2f;
+			long t0 = SystemClock.UptimeMillis ();
+			for (int i = 0; i <= 5; i++) {
+				float d = outward ? 40 + i * 30 : 190 - i * 30;
+				var action = i == 0 ? MotionEventActions.Down : i == 5 ? MotionEventActions.Up : MotionEventActions.Move;
+				var e = MotionEvent.Obtain (t0, t0 + i * 20, action, new [] { cx - d, cx + d }, new [] { cy, cy });
+				OnUiThread (() => {
+					LayOut (TopActivity);
+					TopActivity?.DispatchTouchEvent (e);
+				});
+			}
+		}
+
+		// Taps the button (or key of a keyboard view) whose text is given: in the top dialog when
+		// one shows, else on the screen. False when there is none.
+		public static bool Press (string text)
+		{
+			var at = OnUiThread<(float, float)?> (() => {
+				Dialog d = ShownDialogs.LastOrDefault ();
+				if (d != null) {
+					var (dx, dy) = d.Bounds;
+					var p = Find (d.Window.DecorView, text);
+					return p == null ? null : (p.Value.x + dx, p.Value.y + dy);
+				}
+				if (TopActivity == null)
+					return null;
+				LayOut (TopActivity);
+				return Find (TopActivity.Window.DecorView, text);
+			});
+			if (at == null)
+				return false;
+			Touch (at.Value, at.Value);
+			return true;
+		}
+
+		static (float x, float y)? Find (View v, string text)
+		{
+			if (v.Visibility != ViewStates.Visible)
+				return null;
+			if (v is ViewGroup g)
+				for (int i = g.ChildCount - 1; i >= 0; i--) {
+					var p = Find (g.GetChildAt (i), text);
+					if (p != null)
+						return p;
+				}
+			var (x, y) = v.ScreenOffset;
+			if (v is Android.Widget.Button b && b.Text == text)
+				return (x + v.Width / 2f, y + v.Height / 2f);
+			if (v is Android.InputMethodServices.KeyboardView kv && kv.Keyboard != null)
+				foreach (var k in kv.Keyboard.Keys)
+					if (k.Label == text || k.Label == null && k.Text == text)
+						return (x + (k.X + k.Width / 2f) * v.Width / 1000f, y + k.Y + k.Height / 2f);
+			return null;
+		}
+
 		// The screen: the top activity's content, the dialogs over it; written as a PNG file.
 		public static void Screenshot (string path)
 		{

@@ -82,6 +82,12 @@ namespace Android.Graphics
 		public static readonly Typeface Monospace = Load ("DejaVuSansMono.ttf", "monospace");
 		public static readonly Typeface DefaultBold = Load ("DejaVuSans-Bold.ttf", "sans-serif");
 
+		// A family by name: monospace, else (no other is installed) the default.
+		public static Typeface Create (string familyName, TypefaceStyle style)
+		{
+			return Create (familyName == "monospace" ? Monospace : Default, style);
+		}
+
 		public static Typeface Create (Typeface family, TypefaceStyle style)
 		{
 			if ((style & TypefaceStyle.Bold) == 0)
@@ -246,6 +252,7 @@ namespace Android.Graphics
 		public sealed class Config : Java.Lang.Object
 		{
 			public static readonly Config Argb8888 = new Config ();
+			public static readonly Config Rgb565 = new Config ();
 		}
 
 		public sealed class CompressFormat : Java.Lang.Object
@@ -259,7 +266,7 @@ namespace Android.Graphics
 		public static Bitmap CreateBitmap (int width, int height, Config config)
 		{
 			var b = new SKBitmap (width, height);
-			b.Erase (SKColors.Transparent);
+			b.Erase (config == Config.Rgb565 ? SKColors.Black : SKColors.Transparent);
 			return new Bitmap (b);
 		}
 

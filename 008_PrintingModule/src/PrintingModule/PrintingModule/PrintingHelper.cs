@@ -7,7 +7,6 @@ using System.Runtime;
 using Android.App;
 using Android.Content;
 using Android.Preferences;
-using Android.Telecom;
 using Android.Util;
 using Honeywell.AIDC.CrossPlatform.Print;
 using Java.Lang;
@@ -71,8 +70,8 @@ namespace PrintingModule
                {
                    try
                    {
-                       var printerMAc = printerObj.Split('-')[1];
-                       var printerName = printerObj.Split('-')[0];
+                       var printerMAc = PreferenceManager.GetDefaultSharedPreferences(_context).GetString("printerMac", string.Empty).Replace(":", "");
+                       var printerName = printerObj;
 
                        //Splitting Mac address and printername whichever is saved in preference.
                        var printerMac = String.Join(":", Enumerable.Range(0, 6).Select(i => printerMAc.Substring(i * 2, 2)).ToArray());

@@ -1,9 +1,6 @@
 using System;
 using System.Resources;
 
-using ETE.Common;
-using ETE.Common.Data;
-using MIRAREN.Droid.Util;
 
 using Android.App;
 using Android.Content;
@@ -13,7 +10,6 @@ using Android.Net;
 using Android.OS;
 using Android.Preferences;
 using Android.Provider;
-using Android.Support.V4.App;
 using Android.Views;
 using Android.Widget;
 using Xamarin.Media;

@@ -1,8 +1,5 @@
 using System.Resources;
 
-using ETE.Common;
-using ETE.Common.Data;
-using MIRAREN.Droid.Util;
 using MIRAREN.Droid.Licensing;
 
 using Android.Content;

@@ -6,7 +6,6 @@ using Android.Views;
 using Android.Widget;
 
 using MIRAREN;
-using ETE.Printer;
 
 namespace MIRAREN.Droid
 {
