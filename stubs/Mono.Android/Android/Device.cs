@@ -271,7 +271,7 @@ namespace Android.StandIn
 						a.Window.DecorView.Draw (canvas);
 					}
 					foreach (Dialog d in ShownDialogs) {
-						sk.DrawColor (new SkiaSharp.SKColor (0, 0, 0, 96));
+						sk.DrawColor (new SkiaSharp.SKColor (0, 0, 0, 96), SkiaSharp.SKBlendMode.SrcOver);
 						d.DrawOn (canvas);
 					}
 					using (var data = bitmap.Encode (SkiaSharp.SKEncodedImageFormat.Png, 100))

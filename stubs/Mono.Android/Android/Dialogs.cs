@@ -99,10 +99,13 @@ namespace Android.App
 		// Where the dialog stands: centred, as wide as most of the screen, as high as its content.
 		internal (int x, int y) Bounds {
 			get {
-				int w = Device.ScreenWidth * 9 / 10;
-				window.LayoutAt (w, Device.ScreenHeight * 8 / 10);
+				int w = Device.ScreenWidth * 9 / 10, max = Device.ScreenHeight * 8 / 10;
 				View content = window.Content;
-				int h = content == null ? 0 : Math.Min (content.MeasuredHeight, Device.ScreenHeight * 8 / 10);
+				int h = 0;
+				if (content != null) {
+					content.Measure (MeasureSpec.MakeMeasureSpec (w, MeasureSpecMode.Exactly), MeasureSpec.MakeMeasureSpec (max, MeasureSpecMode.AtMost));
+					h = Math.Min (content.MeasuredHeight, max);
+				}
 				window.LayoutAt (w, h);
 				return ((Device.ScreenWidth - w) / 2, (Device.ScreenHeight - h) / 2);
 			}

@@ -197,6 +197,7 @@ namespace MIRAREN
             objPage.RowDefinitions.Add(new RowDefinition { Height = GridLength.Star });
             objPage.RowDefinitions.Add(new RowDefinition { Height = GridLength.Auto });
             objPage.Children.Add(StatusLine, 0, 0);
+            EmulationScreen.BackgroundColor = Color.Black;
             objPage.Children.Add(EmulationScreen, 0, 1);
             objPage.Children.Add(objKeyPad, 0, 2);
             return objPage;
