@@ -13,19 +13,11 @@ using Rebex.TerminalEmulation;
 using Xamarin.Forms;
 using Xunit;
 
-[assembly: Dependency (typeof (MIRAREN.Tests.SessionTests.TestOrientation))]
-
 namespace MIRAREN.Tests
 {
 	// 009 with 002: Telnet and SSH sessions from the configuration, against hosts on 127.0.0.1.
 	public class SessionTests : IDisposable
 	{
-		public class TestOrientation : IDeviceOrientation
-		{
-			public DeviceOrientations GetOrientation () { return DeviceOrientations.Portrait; }
-			public int GetWidthOfScreen () { return 480; }
-		}
-
 		// A Telnet host of the test: greets with a prompt, keeps what it receives (option
 		// negotiation left out), answers a line with "you said: <line>".
 		public sealed class TelnetHost : IDisposable
@@ -94,6 +86,8 @@ namespace MIRAREN.Tests
 		{
 			lock (typeof (SessionTests)) {
 				if (s_app == null) {
+					// The Android app's implementations (DroidKeyboardHelper), found by DependencyService once loaded.
+					System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor (typeof (MIRAREN.Droid.DroidKeyboardHelper).TypeHandle);
 					Android.App.Application.DeviceDirectory = Directory.CreateTempSubdirectory ("miraren-device").FullName;
 					DirectoryInfo root = new DirectoryInfo (AppContext.BaseDirectory);
 					while (!File.Exists (Path.Combine (root.FullName, "MIRAREN.slnx")))
@@ -163,7 +157,7 @@ namespace MIRAREN.Tests
 			using (var host = new TelnetHost ()) {
 				Thread t = Start (Parameters (host.Port, false));
 				Assert.True (Until (() => Screen ().Contains ("host>")), Screen ());
-				Assert.Contains (TerminalState.Connected, states);
+				Assert.True (Until (() => states.Contains (TerminalState.Connected)));
 
 				QueueForKeyListener.Enqueue ("echo hi");
 				QueueForKeyListener.Enqueue ("Enter");
