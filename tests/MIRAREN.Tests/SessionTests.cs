@@ -18,30 +18,48 @@ namespace MIRAREN.Tests
 	// 009 with 002: Telnet and SSH sessions from the configuration, against hosts on 127.0.0.1.
 	public class SessionTests : IDisposable
 	{
-		// A Telnet host of the test: greets with a prompt, keeps what it receives (option
-		// negotiation left out), answers a line with "you said: <line>".
+		// A Telnet host of the test: greets each connection, keeps what it receives (option
+		// negotiation left out), answers a line with "you said: <line>"; Drop closes the connection.
 		public sealed class TelnetHost : IDisposable
 		{
-			readonly TcpListener listener = new TcpListener (IPAddress.Loopback, 0);
+			TcpListener listener = new TcpListener (IPAddress.Loopback, 0);
 			readonly StringBuilder received = new StringBuilder ();
+			readonly string greeting;
 			TcpClient client;
+			volatile bool disposed;
 
-			public TelnetHost ()
+			public TelnetHost (string greeting = "\r\nMIRAREN test host\r\nhost> ")
 			{
+				this.greeting = greeting;
 				listener.Start ();
+				Port = ((IPEndPoint) listener.LocalEndpoint).Port;
 				new Thread (Serve) { IsBackground = true }.Start ();
 			}
 
-			public int Port { get { return ((IPEndPoint) listener.LocalEndpoint).Port; } }
+			public int Port { get; }
+			public int Connections { get; private set; }
 
 			public string Received { get { lock (received) return received.ToString (); } }
 
 			void Serve ()
 			{
+				while (!disposed) {
+					try {
+						client = listener.AcceptTcpClient ();
+					} catch (Exception) {
+						Thread.Sleep (50);
+						continue;
+					}
+					Connections++;
+					Converse (client);
+				}
+			}
+
+			void Converse (TcpClient c)
+			{
 				try {
-					client = listener.AcceptTcpClient ();
-					NetworkStream s = client.GetStream ();
-					Send ("\r\nMIRAREN test host\r\nhost> ");
+					NetworkStream s = c.GetStream ();
+					Send (greeting);
 					var line = new StringBuilder ();
 					var buf = new byte [1024];
 					int n;
@@ -71,8 +89,22 @@ namespace MIRAREN.Tests
 				client.GetStream ().Write (b, 0, b.Length);
 			}
 
+			// Closes the connection, and refuses new ones for a while.
+			public void Drop (int refuseMs = 0)
+			{
+				if (refuseMs > 0)
+					listener.Stop ();
+				client?.Close ();
+				if (refuseMs > 0) {
+					Thread.Sleep (refuseMs);
+					listener = new TcpListener (IPAddress.Loopback, Port);
+					listener.Start ();
+				}
+			}
+
 			public void Dispose ()
 			{
+				disposed = true;
 				client?.Close ();
 				listener.Stop ();
 			}

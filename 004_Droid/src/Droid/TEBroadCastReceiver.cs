@@ -32,7 +32,7 @@ namespace MIRAREN.Droid
             {
 
                 ActivityInfo ai = context.PackageManager.GetReceiverInfo(new ComponentName(context, Class), PackageInfoFlags.MetaData);
-                Xamarin.Forms.Forms.Init(context, null);
+                if (Xamarin.Forms.Forms.Context == null) Xamarin.Forms.Forms.Init(context, null);
                 
                 ISharedPreferences globalPreferences = PreferenceManager.GetDefaultSharedPreferences(context);
                 String packageName = ai.MetaData.GetString("com.honeywell.ezconfig.PLUGIN_NAME");

@@ -282,7 +282,7 @@ namespace Android.StandIn
 		}
 
 		// Lays the activity's window out at the screen size (as it is before a touch or a draw).
-		internal static void LayOut (Activity a)
+		public static void LayOut (Activity a)
 		{
 			a.Window.LayoutAt (ScreenWidth, ScreenHeight);
 		}

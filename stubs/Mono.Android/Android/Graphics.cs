@@ -249,6 +249,8 @@ namespace Android.Graphics
 		public int Width { get { return Sk.Width; } }
 		public int Height { get { return Sk.Height; } }
 
+		public int GetPixel (int x, int y) { return (int) (uint) Sk.GetPixel (x, y); }
+
 		public sealed class Config : Java.Lang.Object
 		{
 			public static readonly Config Argb8888 = new Config ();

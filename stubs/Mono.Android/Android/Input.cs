@@ -57,6 +57,11 @@ namespace Android.Views
 			unicode = UnicodeOf (code);
 		}
 
+		public KeyEvent (long downTime, long eventTime, KeyEventActions action, Keycode code, int repeat, MetaKeyStates metaState) : this (action, code)
+		{
+			mMeta = metaState;
+		}
+
 		// A character that has no key of its own.
 		public KeyEvent (KeyEventActions action, string characters) : this (action, Keycode.Unknown)
 		{

@@ -231,6 +231,7 @@ namespace MIRAREN
             }
             AddMenuItem(Constants.SNAPSHOT, 1, OnSnapshotClicked);
             AddMenuItem(Constants.PRINT, 2, OnPrintClicked);
+            AddMenuItem("Keyboard", 3, OnKeyboardClicked);
             AddMenuItem(Constants.ABOUT, 4, OnAboutClicked);
         }
 
@@ -277,6 +278,17 @@ namespace MIRAREN
             if (objPrinterHelper != null)
             {
                 objPrinterHelper.LaunchPrintSettings();
+            }
+        }
+
+        // The custom Android keyboard, for the active session's emulation.
+        private void OnKeyboardClicked(object sender, EventArgs e)
+        {
+            IKeyboardHelper objKeyboardHelper = DependencyService.Get<IKeyboardHelper>();
+            App objApp = Application.Current as App;
+            if (objKeyboardHelper != null && objApp != null)
+            {
+                objKeyboardHelper.ShowCustomKeyboard((EMULATION)GetSessionEmulation(objApp.ActiveSession));
             }
         }
 

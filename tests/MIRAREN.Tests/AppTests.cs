@@ -1,0 +1,190 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.Graphics;
+using Android.InputMethodServices;
+using Android.StandIn;
+using Android.Views;
+using Honeywell.AIDC.CrossPlatform;
+using MIRAREN.Droid;
+using Xunit;
+
+namespace MIRAREN.Tests
+{
+	// The app as the device starts it: MainActivity launched, te_settings.xml imported by EZConfig,
+	// a Telnet host of the test on 127.0.0.1. The licence service refuses, so everything here runs
+	// behind the licence dialog, which has the keys: the tests hand input to the app's own handlers.
+	public sealed class RunningApp : IDisposable
+	{
+		public readonly SessionTests.TelnetHost Host = new SessionTests.TelnetHost ("\r\nMIRAREN test host\r\nlogin: ");
+		public readonly MainActivity Activity;
+		public readonly string Sdcard;
+
+		public RunningApp ()
+		{
+			Application.DeviceDirectory = Directory.CreateTempSubdirectory ("miraren-app").FullName;
+			Sdcard = Android.OS.Environment.ExternalStorageDirectory.AbsolutePath;
+			Directory.CreateDirectory (Path.Combine (Sdcard, "honeywell/ETE/Scripts"));
+			File.WriteAllText (Path.Combine (Sdcard, "honeywell/ETE/Scripts/autolog1.scr"), "WaitFor \"login:\"\nSend \"mirarentest<ENTER>\"\n");
+			string settings = "<ConfigDoc name=\"te_settings\"><Section name=\"Session 1\">"
+				+ "<Key name=\"Session Name1\">Dock</Key><Key name=\"Host1\">127.0.0.1</Key><Key name=\"Port Number1\">" + Host.Port + "</Key>"
+				+ "<Key name=\"Protocol1\">0</Key><Key name=\"Emulation1\">1</Key><Key name=\"Prefix1\">0x3C</Key><Key name=\"Suffix1\">0x3E</Key>"
+				+ "</Section></ConfigDoc>";
+			Device.Broadcast (Application.Context, new Intent ("com.honeywell.ezconfig.intent.action.IMPORT_XML").PutExtra ("EXM", settings));
+			Activity = (MainActivity) Device.Launch (typeof (MainActivity).Assembly);
+			Assert.True (AppTests.Until (() => Activity.ApplicationObj?.ConnectionStatus.Text == "Connected"));
+		}
+
+		public App App { get { return Activity.ApplicationObj; } }
+
+		public void Dispose ()
+		{
+			Device.Shutdown ();
+			Host.Dispose ();
+		}
+	}
+
+	public class AppTests : IClassFixture<RunningApp>
+	{
+		readonly RunningApp app;
+
+		public AppTests (RunningApp app)
+		{
+			this.app = app;
+		}
+
+		public static bool Until (Func<bool> condition)
+		{
+			return SpinWait.SpinUntil (condition, 15000);
+		}
+
+		static T Find<T> (View v) where T : View
+		{
+			if (v is T t)
+				return t;
+			if (v is ViewGroup g)
+				for (int i = g.ChildCount - 1; i >= 0; i--) {
+					T found = Find<T> (g.GetChildAt (i));
+					if (found != null)
+						return found;
+				}
+			return null;
+		}
+
+		bool Sent (string text)
+		{
+			return Until (() => app.Host.Received.Contains (text));
+		}
+
+		[Fact]
+		public void StartConnectsTheHostAndDrawsItsScreenBehindTheLicenceDialog ()
+		{
+			var licence = Assert.Single (Device.ShownDialogs.OfType<AlertDialog> ().Where (d => d.Title == "License Expired"));
+			Assert.Equal ("Your free trial has come to an end", licence.Message);
+			Assert.Equal ("127.0.0.1", app.App.HostIP.Text);
+			Assert.Equal ("Dock", app.App.EmulationText.Text);
+
+			int lit = Device.OnUiThread (() => {
+				var screen = Find<EmulationDisplayScreen> (app.Activity.Window.DecorView);
+				Bitmap b = Bitmap.CreateBitmap (screen.Width, screen.Height, Bitmap.Config.Argb8888);
+				screen.Draw (new Canvas (b));
+				int n = 0;
+				for (int y = 0; y < b.Height; y += 2)
+					for (int x = 0; x < b.Width; x += 2)
+						if ((b.GetPixel (x, y) & 0xffffff) != 0)
+							n++;
+				return n;
+			});
+			Assert.True (lit > 20, "the host's text is drawn: " + lit);
+		}
+
+		[Fact]
+		public void AutoLoginScriptAnswersTheHostsPrompt ()
+		{
+			Assert.True (Sent ("mirarentest\r"), app.Host.Received);
+		}
+
+		[Fact]
+		public void OnScreenAndHardwareKeysReachTheHost ()
+		{
+			Device.OnUiThread (() => App.m_objBasicLayout.button1.SendClicked ());
+			Assert.True (Sent ("\u001bOP"), "F1 on the pad");
+
+			Device.OnUiThread (() => app.Activity.OnKeyDown (Keycode.X, new KeyEvent (KeyEventActions.Down, Keycode.X)));
+			Assert.True (Sent ("x"));
+
+			Device.OnUiThread (() => {
+				app.Activity.OnKeyDown (Keycode.CtrlLeft, new KeyEvent (0, 0, KeyEventActions.Down, Keycode.CtrlLeft, 0, MetaKeyStates.CtrlOn));
+				app.Activity.OnKeyDown (Keycode.C, new KeyEvent (KeyEventActions.Down, Keycode.C));
+			});
+			Assert.True (Sent ("\u0003"), "Ctrl+C");
+		}
+
+		[Fact]
+		public void ScanGoesToTheHostWithTheSessionsPrefixAndSuffix ()
+		{
+			Assert.Equal (1, BarcodeReader.Scan ("4006381333931", "EAN13"));
+			Assert.True (Sent ("<4006381333931>"), app.Host.Received);
+		}
+
+		[Fact]
+		public void EzConfigExportWritesTheSettingsInUse ()
+		{
+			string dir = Directory.CreateTempSubdirectory ("miraren-export").FullName;
+			Device.Broadcast (Application.Context, new Intent ("com.honeywell.ezconfig.intent.action.EXPORT_XML").PutExtra ("path", dir));
+			string exported = File.ReadAllText (Path.Combine (dir, "te_settings.xml"));
+			Assert.Contains ("<Key name=\"Host1\"", exported);
+			Assert.Contains (">" + app.Host.Port + "</Key>", exported);
+			Assert.Contains (">Dock</Key>", exported);
+		}
+
+		static void Tap (View v, float x, float y)
+		{
+			v.DispatchTouchEvent (MotionEvent.Obtain (0, 0, MotionEventActions.Down, x, y, 0));
+			v.DispatchTouchEvent (MotionEvent.Obtain (0, 20, MotionEventActions.Up, x, y, 0));
+		}
+
+		static void Press (KeyboardView view, Func<Keyboard.Key, bool> which)
+		{
+			Keyboard.Key k = view.Keyboard.Keys.First (which);
+			Tap (view, (k.X + k.Width / 2f) * view.Width / 1000f, k.Y + k.Height / 2f);
+		}
+
+		CustomKeyboardView Keyboard ()
+		{
+			return Device.OnUiThread (() => {
+				Device.LayOut (app.Activity);
+				return Find<CustomKeyboardView> (app.Activity.Window.DecorView);
+			});
+		}
+
+		[Fact]
+		public void CustomKeyboardSwitchesLayoutsAndSendsItsKeys ()
+		{
+			Assert.True (Menus.Select (app.Activity, "Keyboard"));
+			Assert.Contains (Keyboard ().Keyboard.Keys, k => k.Label == "q");
+
+			Device.OnUiThread (() => Press (Keyboard (), k => k.Codes.FirstOrDefault () == -5));
+			Assert.Contains (Keyboard ().Keyboard.Keys, k => k.Text == "F1");
+			Assert.DoesNotContain (Keyboard ().Keyboard.Keys, k => k.Label == "q");
+
+			Device.OnUiThread (() => Press (Keyboard (), k => k.Codes.FirstOrDefault () == -6));
+			Device.OnUiThread (() => Press (Keyboard (), k => k.Label == "q"));
+			Assert.True (Sent ("q"));
+		}
+
+		[Fact]
+		public void HostClosingMakesTheSessionReconnect ()
+		{
+			var shown = new System.Collections.Concurrent.ConcurrentQueue<string> ();
+			app.App.ConnectionStatus.PropertyChanged += (s, e) => shown.Enqueue (app.App.ConnectionStatus.Text);
+			app.Host.Drop (1500);
+			Assert.True (Until (() => app.Host.Connections == 2));
+			Assert.True (Until (() => app.App.ConnectionStatus.Text == "Connected"));
+			Assert.Contains ("Connecting...", shown);
+		}
+	}
+}
