@@ -166,10 +166,24 @@ namespace Xamarin.Forms.Platform.Android
 			SetState(State.OnStop);
 		}
 
+		// As Xamarin.Forms does, the page's native views are disposed with the activity.
 		protected override void OnDestroy()
 		{
 			base.OnDestroy();
 			SetState(State.OnDestroy);
+			DisposeViews(Window.DecorView);
+		}
+
+		static void DisposeViews(global::Android.Views.View view)
+		{
+			if (view is ViewGroup group)
+			{
+				for (int i = 0; i < group.ChildCount; i++)
+				{
+					DisposeViews(group.GetChildAt(i));
+				}
+			}
+			view.Dispose();
 		}
 
 		public override bool OnPrepareOptionsMenu(IMenu menu)

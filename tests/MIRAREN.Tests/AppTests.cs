@@ -32,7 +32,10 @@ namespace MIRAREN.Tests
 			string settings = "<ConfigDoc name=\"te_settings\"><Section name=\"Session 1\">"
 				+ "<Key name=\"Session Name1\">Dock</Key><Key name=\"Host1\">127.0.0.1</Key><Key name=\"Port Number1\">" + Host.Port + "</Key>"
 				+ "<Key name=\"Protocol1\">0</Key><Key name=\"Emulation1\">1</Key><Key name=\"Prefix1\">0x3C</Key><Key name=\"Suffix1\">0x3E</Key>"
-				+ "</Section></ConfigDoc>";
+				+ "</Section><Section name=\"Snapshot\"><Key name=\"Local Image Folder\">Snaps</Key><Key name=\"Image Type\">0</Key>"
+				+ "<Key name=\"Snapshot File Name\">%S_%C</Key><Key name=\"File Name Prefix\">DOCK_</Key><Key name=\"Image Send Method\">0</Key>"
+				+ "<Key name=\"Image Upload Type\">1</Key><Key name=\"Remote Host\">127.0.0.1</Key><Key name=\"Remote Username\">mirarentest</Key>"
+				+ "<Key name=\"Remote Password\">Secret123</Key><Key name=\"Remote ImageFolder\">share</Key></Section></ConfigDoc>";
 			Device.Broadcast (Application.Context, new Intent ("com.honeywell.ezconfig.intent.action.IMPORT_XML").PutExtra ("EXM", settings));
 			Activity = (MainActivity) Device.Launch (typeof (MainActivity).Assembly);
 			Assert.True (AppTests.Until (() => Activity.ApplicationObj?.ConnectionStatus.Text == "Connected"));
@@ -174,6 +177,164 @@ namespace MIRAREN.Tests
 			Device.OnUiThread (() => Press (Keyboard (), k => k.Codes.FirstOrDefault () == -6));
 			Device.OnUiThread (() => Press (Keyboard (), k => k.Label == "q"));
 			Assert.True (Sent ("q"));
+		}
+
+		static string Services {
+			get { return System.Environment.GetEnvironmentVariable ("MIRAREN_SERVICES") ?? "/tmp/miraren-services"; }
+		}
+
+		static T Top<T> () where T : Activity
+		{
+			Assert.True (Until (() => Device.TopActivity is T));
+			return (T) Device.TopActivity;
+		}
+
+		static void Click (Activity a, int id)
+		{
+			Device.OnUiThread (() => a.FindViewById (id).PerformClick ());
+		}
+
+		string SnapsFolder {
+			get { return Path.Combine (app.Sdcard, "honeywell/ETE/Snaps"); }
+		}
+
+		static string[] Pictures (string dir)
+		{
+			return Directory.GetFiles (dir, "DOCK_*").Select (Path.GetFileName).ToArray ();
+		}
+
+		[Fact]
+		public void SnapshotWithCaptionIsSavedAsNamedAndUploadedToTheShare ()
+		{
+			string share = Path.Combine (Services, "share");
+			var before = Pictures (share);
+			Assert.True (Menus.Select (app.Activity, "Snapshot"));
+			var camera = Top<CameraActivity> ();
+			Assert.True (Until (() => Device.OnUiThread (() => camera.FindViewById (MIRAREN.Droid.Resource.Id.clickButton).Visibility == ViewStates.Visible)));
+			Thread.Sleep (300);
+			Click (camera, MIRAREN.Droid.Resource.Id.clickButton);
+			Assert.True (Until (() => Device.OnUiThread (() => camera.FindViewById (MIRAREN.Droid.Resource.Id.okButton).Visibility == ViewStates.Visible)));
+
+			Click (camera, MIRAREN.Droid.Resource.Id.textButton);
+			AlertDialog caption = null;
+			Assert.True (Until (() => (caption = Device.ShownDialogs.OfType<AlertDialog> ().LastOrDefault (d => d.Title == "Add Text")) != null));
+			Device.OnUiThread (() => {
+				caption.Window.DecorView.FindViewById<Android.Widget.EditText> (MIRAREN.Droid.Resource.Id.etAddText).Text = "Dock 4";
+				caption.GetButton ((int) DialogButtonType.Positive).PerformClick ();
+			});
+			Click (camera, MIRAREN.Droid.Resource.Id.okButton);
+
+			Assert.True (Until (() => Pictures (SnapsFolder).Length == 0), "the local picture is gone once uploaded");
+			string[] added = Pictures (share).Except (before).ToArray ();
+			Assert.Single (added);
+			Assert.Matches (@"^DOCK_MIRAREN0001_\d+_\d{4}_\d{2}_\d{2}_\d{6}\.jpeg$", added [0]);
+			byte[] jpeg = File.ReadAllBytes (Path.Combine (share, added [0]));
+			Assert.Equal (new byte [] { 0xff, 0xd8 }, jpeg.Take (2));
+			Device.OnUiThread (() => camera.Finish ());
+		}
+
+		static string Picture (string dir, string name)
+		{
+			Directory.CreateDirectory (dir);
+			string path = Path.Combine (dir, name);
+			Bitmap b = Bitmap.CreateBitmap (8, 8, Bitmap.Config.Argb8888);
+			using (var f = File.Create (path))
+				b.Compress (Bitmap.CompressFormat.Jpeg, 90, f);
+			return path;
+		}
+
+		[Fact]
+		public void UploadGoesByFtpAndAMissingShareFolderIsReported ()
+		{
+			var settings = App.m_objConfigReader.m_SnapShotSettings;
+			try {
+				settings.m_IsImageUploadTypeNetworkShare = 0;
+				settings.m_RemoteHostOptions.m_RemoteHostImageFolder = "";
+				string local = Picture (SnapsFolder, "DOCK_ftp.jpeg");
+				Utilities.UploadFiles (new [] { local });
+				Assert.True (File.Exists (Path.Combine (Services, "ftp", "DOCK_ftp.jpeg")));
+				Assert.False (File.Exists (local));
+
+				settings.m_IsImageUploadTypeNetworkShare = 1;
+				settings.m_RemoteHostOptions.m_RemoteHostImageFolder = "nosuch";
+				local = Picture (SnapsFolder, "DOCK_smb.jpeg");
+				Utilities.UploadFilesOnThread (new [] { local });
+				Assert.True (Until (() => Device.ShownDialogs.OfType<AlertDialog> ().Any (d => d.Message == "nosuch folder doesnot exist on 127.0.0.1")));
+				Assert.True (File.Exists (local));
+				File.Delete (local);
+			} finally {
+				settings.m_IsImageUploadTypeNetworkShare = 1;
+				settings.m_RemoteHostOptions.m_RemoteHostImageFolder = "share";
+				foreach (var d in Device.ShownDialogs.OfType<AlertDialog> ().Where (d => d.Title == "Failed"))
+					d.Dismiss ();
+			}
+		}
+
+		// Taps the picture in the gallery's grid at the given place.
+		static void Choose (CustomPhotoGalleryActivity gallery, int index)
+		{
+			Device.OnUiThread (() => {
+				Device.LayOut (gallery);
+				var grid = gallery.FindViewById<ViewGroup> (MIRAREN.Droid.Resource.Id.grdImages);
+				Find<Android.Widget.ImageView> (grid.GetChildAt (index)).PerformClick ();
+			});
+		}
+
+		[Fact]
+		public void GallerySelectUploadsTheChosenPicturesAndDeleteRemovesThem ()
+		{
+			string share = Path.Combine (Services, "share");
+			string older = Picture (SnapsFolder, "DOCK_older.jpeg");
+			Thread.Sleep (20);
+			string newer = Picture (SnapsFolder, "DOCK_newer.jpeg");
+			var open = new Intent (app.Activity, typeof (CustomPhotoGalleryActivity)).PutExtra ("ImageFilePath", SnapsFolder);
+
+			Device.OnUiThread (() => app.Activity.StartActivity (open));
+			var gallery = Top<CustomPhotoGalleryActivity> ();
+			Choose (gallery, 0);
+			Click (gallery, MIRAREN.Droid.Resource.Id.selectBtn);
+			Assert.True (Until (() => !File.Exists (newer)), "uploaded, the picture leaves the device");
+			Assert.True (File.Exists (Path.Combine (share, "DOCK_newer.jpeg")));
+			Assert.True (File.Exists (older));
+
+			Assert.True (Until (() => Device.TopActivity == app.Activity));
+			Device.OnUiThread (() => app.Activity.StartActivity (open));
+			gallery = Top<CustomPhotoGalleryActivity> ();
+			Choose (gallery, 0);
+			Click (gallery, MIRAREN.Droid.Resource.Id.deleteBtn);
+			Assert.True (Until (() => !File.Exists (older)));
+			Assert.True (Until (() => Device.TopActivity == app.Activity));
+		}
+
+		[Fact]
+		public void PrinterChosenInTheSettingsPrintsAndAnUnpairedOneDoesNot ()
+		{
+			Assert.True (Menus.Select (app.Activity, "Print"));
+			var settings = Top<PrintScreenActivity> ();
+			Click (settings, MIRAREN.Droid.Resource.Id.addButton);
+			Device.OnUiThread (() => {
+				Device.LayOut (settings);
+				var list = settings.FindViewById<ViewGroup> (MIRAREN.Droid.Resource.Id.list_devices);
+				Find<Android.Widget.TextView> (list.GetChildAt (0)).PerformClick ();
+			});
+			AlertDialog confirm = null;
+			Assert.True (Until (() => (confirm = Device.ShownDialogs.OfType<AlertDialog> ().LastOrDefault (d => d.Message == "PR3")) != null));
+			Device.OnUiThread (() => confirm.GetButton ((int) DialogButtonType.Positive).PerformClick ());
+
+			string printed = Honeywell.AIDC.CrossPlatform.Print.LinePrinter.OutputFile ("00:11:22:33:44:55");
+			if (File.Exists (printed))
+				File.Delete (printed);
+			Click (settings, MIRAREN.Droid.Resource.Id.printButton);
+			Assert.True (Until (() => File.Exists (printed) && File.ReadAllText (printed).Contains ("This is sample text...")));
+
+			var prefs = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences (settings);
+			prefs.Edit ().PutString ("printerMac", "AA:BB:CC:DD:EE:FF").Commit ();
+			File.Delete (printed);
+			Click (settings, MIRAREN.Droid.Resource.Id.printButton);
+			Thread.Sleep (500);
+			Assert.False (File.Exists (Honeywell.AIDC.CrossPlatform.Print.LinePrinter.OutputFile ("AA:BB:CC:DD:EE:FF")));
+			Assert.False (File.Exists (printed));
+			Device.OnUiThread (() => settings.Finish ());
 		}
 
 		[Fact]

@@ -16,7 +16,7 @@ using Xunit;
 namespace MIRAREN.Tests
 {
 	// 009 with 002: Telnet and SSH sessions from the configuration, against hosts on 127.0.0.1.
-	public class SessionTests : IDisposable
+	public class SessionTests
 	{
 		// A Telnet host of the test: greets each connection, keeps what it receives (option
 		// negotiation left out), answers a line with "you said: <line>"; Drop closes the connection.
@@ -59,6 +59,7 @@ namespace MIRAREN.Tests
 			{
 				try {
 					NetworkStream s = c.GetStream ();
+					Thread.Sleep (300); // a host takes a moment to greet
 					Send (greeting);
 					var line = new StringBuilder ();
 					var buf = new byte [1024];
@@ -126,17 +127,14 @@ namespace MIRAREN.Tests
 						root = root.Parent;
 					Android.Content.Res.AssetManager.AssetsDirectory = Path.Combine (root.FullName, "004_Droid", "Assets");
 					s_app = new App ();
-					SharedVirtualTerminal.UpdateAppObject ();
 					SharedVirtualTerminal.m_FireDataRecievedEvent += (t, current) => { };
 				}
+				// This test's app, and no session stopped by an app closed before (its clean-up leaves the flag set).
+				Xamarin.Forms.Application.Current = s_app;
+				SharedVirtualTerminal.UpdateAppObject ();
+				TelnetConnection.m_onFocusLost = false;
 			}
 			QueueForKeyListener.QueueClear ();
-		}
-
-		public void Dispose ()
-		{
-			if (connection != null)
-				TelnetConnection.m_onFocusLost = false;
 		}
 
 		// The connection parameters as MainActivity.StartSessions makes them from the configuration.

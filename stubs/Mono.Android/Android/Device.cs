@@ -141,7 +141,7 @@ namespace Android.StandIn
 		{
 			OnUiThread (() => {
 				while (TopActivity != null)
-					TopActivity.Finish ();
+					FinishActivity (TopActivity);
 			});
 		}
 

@@ -34,9 +34,18 @@ namespace Android.App
 		public void SetCancelable (bool flag) { cancelable = flag; }
 		public void SetCanceledOnTouchOutside (bool cancel) { }
 
+		// On the UI thread; from another thread it is posted there.
+		static void OnUi (Action a)
+		{
+			if (Android.OS.Looper.MyLooper () != null)
+				a ();
+			else
+				new Android.OS.Handler ().Post (a);
+		}
+
 		public virtual void Show ()
 		{
-			Device.OnUiThread (() => {
+			OnUi (() => {
 				if (IsShowing)
 					return;
 				IsShowing = true;
@@ -54,7 +63,7 @@ namespace Android.App
 
 		public void Dismiss ()
 		{
-			Device.OnUiThread (() => {
+			OnUi (() => {
 				if (!IsShowing)
 					return;
 				IsShowing = false;
