@@ -28,6 +28,9 @@ namespace MIRAREN.Tests
 		public BasicLayoutTests ()
 		{
 			Android.App.Application.DeviceDirectory = deviceDir;
+			// As in the app: Forms is initialised, and the Android implementations (MIRAREN.Droid) are loaded.
+			Forms.Init (Android.App.Application.Context, null);
+			System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor (typeof (MIRAREN.Droid.DroidKeyboardHelper).TypeHandle);
 			keyboardXml = Path.Combine (Android.OS.Environment.ExternalStorageDirectory.AbsolutePath, "honeywell/ETE/KB/CustomKeyboard.xml");
 			Directory.CreateDirectory (Path.GetDirectoryName (keyboardXml));
 			// The licence answers with an alert that this test leaves open.
