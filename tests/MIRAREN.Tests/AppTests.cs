@@ -224,9 +224,9 @@ namespace MIRAREN.Tests
 			});
 			Click (camera, MIRAREN.Droid.Resource.Id.okButton);
 
+			string[] added = null;
+			Assert.True (Until (() => (added = Pictures (share).Except (before).ToArray ()).Length == 1));
 			Assert.True (Until (() => Pictures (SnapsFolder).Length == 0), "the local picture is gone once uploaded");
-			string[] added = Pictures (share).Except (before).ToArray ();
-			Assert.Single (added);
 			Assert.Matches (@"^DOCK_MIRAREN0001_\d+_\d{4}_\d{2}_\d{2}_\d{6}\.jpeg$", added [0]);
 			byte[] jpeg = File.ReadAllBytes (Path.Combine (share, added [0]));
 			Assert.Equal (new byte [] { 0xff, 0xd8 }, jpeg.Take (2));
