@@ -10,6 +10,7 @@ using Android.StandIn;
 using Android.Views;
 using Honeywell.AIDC.CrossPlatform;
 using MIRAREN.Droid;
+using MIRAREN.SessionManagement;
 using Xunit;
 
 namespace MIRAREN.Tests
@@ -26,6 +27,7 @@ namespace MIRAREN.Tests
 		public RunningApp ()
 		{
 			Application.DeviceDirectory = Directory.CreateTempSubdirectory ("miraren-app").FullName;
+			TelnetConnection.m_onFocusLost = false; // a new process on the device: no flag left by an app closed before
 			Sdcard = Android.OS.Environment.ExternalStorageDirectory.AbsolutePath;
 			Directory.CreateDirectory (Path.Combine (Sdcard, "honeywell/ETE/Scripts"));
 			File.WriteAllText (Path.Combine (Sdcard, "honeywell/ETE/Scripts/autolog1.scr"), "WaitFor \"login:\"\nSend \"mirarentest<ENTER>\"\n");
@@ -102,6 +104,21 @@ namespace MIRAREN.Tests
 				return n;
 			});
 			Assert.True (lit > 20, "the host's text is drawn: " + lit);
+		}
+
+		[Fact]
+		public void DoubleTapOnTheScreenTogglesFullScreen ()
+		{
+			Device.OnUiThread (() => {
+				var screen = Find<EmulationDisplayScreen> (app.Activity.Window.DecorView);
+				long t = Android.OS.SystemClock.UptimeMillis ();
+				foreach (long at in new long [] { t, t + 100 }) {
+					screen.DispatchTouchEvent (MotionEvent.Obtain (at, at, MotionEventActions.Down, 50, 50, 0));
+					screen.DispatchTouchEvent (MotionEvent.Obtain (at, at + 30, MotionEventActions.Up, 50, 50, 0));
+				}
+			});
+			Assert.True (Until (() => !App.m_objBasicLayout.StatusLine.IsVisible));
+			Assert.False (Xamarin.Forms.NavigationPage.GetHasNavigationBar (App.m_objBasicLayout));
 		}
 
 		[Fact]
