@@ -110,6 +110,10 @@ namespace Android.StandIn
 			lock (Activities)
 				Activities.Remove (a);
 			a.PerformDestroy (top);
+			// The activity's window goes, and the dialogs shown in it with it.
+			lock (Dialogs)
+				foreach (Dialog d in Dialogs.Where (d => d.Context == a).ToList ())
+					d.Leak ();
 			Activity next = TopActivity;
 			if (top && next != null) {
 				if (a.mCaller == next && a.mRequestCode >= 0)

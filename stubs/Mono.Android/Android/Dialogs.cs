@@ -73,6 +73,12 @@ namespace Android.App
 			});
 		}
 
+		internal void Leak ()
+		{
+			IsShowing = false;
+			Device.Dialogs.Remove (this);
+		}
+
 		public void Cancel ()
 		{
 			CancelEvent?.Invoke (this, EventArgs.Empty);
