@@ -56,13 +56,16 @@ public class Message {
         return sb.toString();
     }
 
-    private static void appendString(StringBuilder sb, String s) {
+    // A JSON string, quoted and escaped (also used by DcsJsonRpcHelper).
+    public static void appendString(StringBuilder sb, String s) {
         sb.append('"');
         for (int i = 0; i < s.length(); i++) {
             char c = s.charAt(i);
             switch (c) {
                 case '"': sb.append("\\\""); break;
                 case '\\': sb.append("\\\\"); break;
+                case '\b': sb.append("\\b"); break;
+                case '\f': sb.append("\\f"); break;
                 case '\n': sb.append("\\n"); break;
                 case '\r': sb.append("\\r"); break;
                 case '\t': sb.append("\\t"); break;

@@ -32,7 +32,7 @@ public class DcsJsonRpcHelper {
             sb.append(']');
         } else {
             sb.append('{');
-            appendString(sb, name);
+            Message.appendString(sb, name);
             sb.append(':');
             appendValue(sb, value);
             sb.append('}');
@@ -80,7 +80,7 @@ public class DcsJsonRpcHelper {
                     sb.append(',');
                 }
                 first = false;
-                appendString(sb, String.valueOf(e.getKey()));
+                Message.appendString(sb, String.valueOf(e.getKey()));
                 sb.append(':');
                 appendValue(sb, e.getValue());
             }
@@ -108,30 +108,7 @@ public class DcsJsonRpcHelper {
             }
             sb.append(']');
         } else {
-            appendString(sb, value.toString());
+            Message.appendString(sb, value.toString());
         }
-    }
-
-    private static void appendString(StringBuilder sb, String s) {
-        sb.append('"');
-        for (int i = 0; i < s.length(); i++) {
-            char c = s.charAt(i);
-            switch (c) {
-                case '"': sb.append("\\\""); break;
-                case '\\': sb.append("\\\\"); break;
-                case '\b': sb.append("\\b"); break;
-                case '\f': sb.append("\\f"); break;
-                case '\n': sb.append("\\n"); break;
-                case '\r': sb.append("\\r"); break;
-                case '\t': sb.append("\\t"); break;
-                default:
-                    if (c < 0x20) {
-                        sb.append(String.format("\\u%04x", (int) c));
-                    } else {
-                        sb.append(c);
-                    }
-            }
-        }
-        sb.append('"');
     }
 }
