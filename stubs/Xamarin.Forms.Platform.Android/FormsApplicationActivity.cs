@@ -62,10 +62,15 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		// A page's DisplayAlert: an AlertDialog with the accept (positive) and cancel (negative) buttons;
-		// accept answers true, cancel or Back false.
+		// accept answers true, cancel or Back false. A page of another application shows nothing here.
 		Task<bool> ShowAlert(Page page, string title, string message, string accept, string cancel)
 		{
 			var answer = new TaskCompletionSource<bool>();
+			Page main = m_application.MainPage;
+			if (page != main && (main as NavigationPage)?.CurrentPage != page)
+			{
+				return answer.Task;
+			}
 			RunOnUiThread(() =>
 			{
 				var builder = new AlertDialog.Builder(this);
