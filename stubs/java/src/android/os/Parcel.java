@@ -116,11 +116,7 @@ public final class Parcel {
     }
 
     public String readString() {
-        if (position + 4 > size) {
-            position = Math.max(position, size);
-            return null;
-        }
-        int n = readInt();
+        int n = readLength();
         if (n < 0) {
             return null;
         }
@@ -171,11 +167,7 @@ public final class Parcel {
     }
 
     public Bundle readBundle() {
-        if (position + 4 > size) {
-            position = Math.max(position, size);
-            return null;
-        }
-        int n = readInt();
+        int n = readLength();
         if (n < 0) {
             return null;
         }
@@ -208,6 +200,13 @@ public final class Parcel {
             }
         }
         return b;
+    }
+
+    /** The count written before a string or a bundle; -1 (null) where the data has ended. */
+    private int readLength() {
+        boolean ended = position + 4 > size;
+        int n = readInt();
+        return ended ? -1 : n;
     }
 
     private static int pad4(int n) {
