@@ -62,12 +62,11 @@ namespace Xamarin.Forms.Platform.Android
 		}
 
 		// A page's DisplayAlert: an AlertDialog with the accept (positive) and cancel (negative) buttons;
-		// accept answers true, cancel or Back false. A page of another application shows nothing here.
+		// accept answers true, cancel or Back false. A page this activity does not show shows nothing here.
 		Task<bool> ShowAlert(Page page, string title, string message, string accept, string cancel)
 		{
 			var answer = new TaskCompletionSource<bool>();
-			Page main = m_application.MainPage;
-			if (page != main && (main as NavigationPage)?.CurrentPage != page)
+			if (!MenuPages(m_application.MainPage).Contains(page))
 			{
 				return answer.Task;
 			}
@@ -198,7 +197,7 @@ namespace Xamarin.Forms.Platform.Android
 			return base.OnPrepareOptionsMenu(menu);
 		}
 
-		// The pages whose toolbar items make the menu: the main page and, under a NavigationPage, its current page.
+		// The pages the activity shows, whose toolbar items make the menu: the main page and, under a NavigationPage, its current page.
 		IEnumerable<Page> MenuPages(Page page)
 		{
 			if (page != null)
