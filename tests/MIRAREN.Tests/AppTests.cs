@@ -92,18 +92,56 @@ namespace MIRAREN.Tests
 			Assert.Equal ("127.0.0.1", app.App.HostIP.Text);
 			Assert.Equal ("Dock", app.App.EmulationText.Text);
 
-			int lit = Device.OnUiThread (() => {
-				var screen = Find<EmulationDisplayScreen> (app.Activity.Window.DecorView);
+			int lit = Drawn ().Count (p => (p & 0xffffff) != 0);
+			Assert.True (lit > 20, "the host's text is drawn: " + lit);
+		}
+
+		EmulationDisplayScreen Screen ()
+		{
+			return Device.OnUiThread (() => Find<EmulationDisplayScreen> (app.Activity.Window.DecorView));
+		}
+
+		// The emulation screen drawn as the device draws it: every other pixel of every other row.
+		int[] Drawn ()
+		{
+			return Device.OnUiThread (() => {
+				var screen = Screen ();
 				Bitmap b = Bitmap.CreateBitmap (screen.Width, screen.Height, Bitmap.Config.Argb8888);
 				screen.Draw (new Canvas (b));
-				int n = 0;
+				var pixels = new System.Collections.Generic.List<int> ();
 				for (int y = 0; y < b.Height; y += 2)
 					for (int x = 0; x < b.Width; x += 2)
-						if ((b.GetPixel (x, y) & 0xffffff) != 0)
-							n++;
-				return n;
+						pixels.Add (b.GetPixel (x, y));
+				return pixels.ToArray ();
 			});
-			Assert.True (lit > 20, "the host's text is drawn: " + lit);
+		}
+
+		[Fact]
+		public void HostLineWiderThanTheDisplayIsPannedAndZoomed ()
+		{
+			const string line = "ABCDEFGHIJKLMNOPQRSTUVWXYZ0123";
+			app.Host.Send ("\r\n" + line + "\r\n");
+			var host = ClientHostCommLayerPCL.SharedVirtualTerminal.DisplayVirtualTerminal.Screen;
+			Assert.True (Until (() => host.GetRegionText (0, 0, 80, 24).Any (row => row.StartsWith (line))), "one row of the host screen");
+
+			int[] corner = Drawn ();
+			Device.OnUiThread (() => {
+				var screen = Screen ();
+				long t = Android.OS.SystemClock.UptimeMillis ();
+				screen.DispatchTouchEvent (MotionEvent.Obtain (t, t, MotionEventActions.Down, 400, 100, 0));
+				screen.DispatchTouchEvent (MotionEvent.Obtain (t, t + 20, MotionEventActions.Move, 250, 100, 0));
+				screen.DispatchTouchEvent (MotionEvent.Obtain (t, t + 40, MotionEventActions.Up, 100, 100, 0));
+			});
+			Assert.NotEqual (corner, Drawn ());
+
+			float height = Screen ().charHeight;
+			Device.Pinch (false);
+			Drawn ();
+			float smaller = Screen ().charHeight;
+			Assert.True (smaller < height, "smaller text after pinching in");
+			Device.Pinch (true);
+			Drawn ();
+			Assert.True (Screen ().charHeight > smaller, "larger text after pinching out");
 		}
 
 		[Fact]

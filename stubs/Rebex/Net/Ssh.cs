@@ -107,7 +107,7 @@ namespace Rebex.Net
 
 	/// <summary>
 	/// A shell channel of an SSH.NET session, opened at the first read or write with a pty of the
-	/// terminal's type (TerminalOptions.TermSetup, "xterm" when empty) and size.
+	/// terminal's type (TerminalOptions.TermSetup, "xterm" when empty) and the host screen's size.
 	/// </summary>
 	internal sealed class SshChannel : IChannel
 	{
@@ -209,9 +209,7 @@ namespace Rebex.Net
 						throw new InvalidOperationException("The channel is closed.");
 					}
 					string terminalName = m_Options != null ? m_Options.TerminalTypeName.ToLowerInvariant() : "xterm";
-					uint columns = (uint)(m_Options != null ? m_Options.Columns : 80);
-					uint rows = (uint)(m_Options != null ? m_Options.Rows : 24);
-					ShellStream stream = m_Client.CreateShellStream(terminalName, columns, rows, 0, 0, 4096);
+					ShellStream stream = m_Client.CreateShellStream(terminalName, TerminalScreen.HostColumns, TerminalScreen.HostRows, 0, 0, 4096);
 					stream.DataReceived += delegate { m_Signal.Set(); };
 					stream.Closed += delegate
 					{

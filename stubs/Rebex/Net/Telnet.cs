@@ -41,7 +41,7 @@ namespace Rebex.Net
 	/// <summary>
 	/// The Telnet protocol on a TCP connection (RFC 854). It answers the host's option negotiation:
 	/// the host may echo (ECHO) and suppress go-ahead (SGA); this side does SGA, terminal type (TTYPE,
-	/// RFC 1091, from TerminalOptions.TermSetup) and window size (NAWS, RFC 1073, from Rows/Columns);
+	/// RFC 1091, from TerminalOptions.TermSetup) and window size (NAWS, RFC 1073, the host screen's 80 x 24);
 	/// every other option is refused. Data bytes pass through, with IAC doubled.
 	/// </summary>
 	internal sealed class TelnetChannel : IChannel
@@ -311,8 +311,8 @@ namespace Rebex.Net
 
 		private void SendWindowSize()
 		{
-			int columns = m_Options != null ? m_Options.Columns : 80;
-			int rows = m_Options != null ? m_Options.Rows : 24;
+			int columns = TerminalScreen.HostColumns;
+			int rows = TerminalScreen.HostRows;
 			List<byte> reply = new List<byte>();
 			reply.Add(IAC);
 			reply.Add(SB);

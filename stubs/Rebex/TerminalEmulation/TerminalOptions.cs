@@ -26,19 +26,12 @@ namespace Rebex.TerminalEmulation
 
 	/// <summary>
 	/// Options of a terminal. Used by the stand-in: TermSetup (the terminal type sent to the host;
-	/// "xterm" when empty), TerminalName (the answerback, sent when the host sends ENQ),
-	/// Rows/Columns (screen size, Telnet window size, SSH pty size) and BackspaceSequence.
-	/// The others are kept for the callers to read back.
+	/// "xterm" when empty), TerminalName (the answerback, sent when the host sends ENQ) and
+	/// BackspaceSequence. The others are kept for the callers to read back: Rows/Columns are the
+	/// device display's size, over which the app pans; the host screen stays 80 x 24.
 	/// </summary>
 	public class TerminalOptions
 	{
-		private readonly TerminalScreen m_Screen;
-
-		internal TerminalOptions(TerminalScreen screen)
-		{
-			m_Screen = screen;
-		}
-
 		public string TerminalName { get; set; }
 
 		public string TermSetup { get; set; }
@@ -51,17 +44,9 @@ namespace Rebex.TerminalEmulation
 
 		public BackspaceSequence BackspaceSequence { get; set; }
 
-		public int Rows
-		{
-			get { return m_Screen.Rows; }
-			set { m_Screen.Resize(m_Screen.Columns, value); }
-		}
+		public int Rows { get; set; }
 
-		public int Columns
-		{
-			get { return m_Screen.Columns; }
-			set { m_Screen.Resize(value, m_Screen.Rows); }
-		}
+		public int Columns { get; set; }
 
 		public bool LocalEcho { get; set; }
 

@@ -17,6 +17,9 @@ namespace Rebex.TerminalEmulation
 	/// </summary>
 	public class TerminalScreen
 	{
+		/// <summary>The emulation's screen: what Telnet NAWS and the SSH pty report.</summary>
+		internal const int HostColumns = 80;
+		internal const int HostRows = 24;
 		internal const int DefaultForeColor = 7;
 		internal const int DefaultBackColor = 0;
 
@@ -195,37 +198,6 @@ namespace Rebex.TerminalEmulation
 			lock (m_Sync)
 			{
 				return row * m_Columns + column < m_Rows * m_Columns - 1;
-			}
-		}
-
-		internal void Resize(int columns, int rows)
-		{
-			if (columns < 1 || rows < 1)
-			{
-				return;
-			}
-			lock (m_Sync)
-			{
-				if (columns == m_Columns && rows == m_Rows)
-				{
-					return;
-				}
-				TerminalCell[] cells = NewCells(columns * rows);
-				for (int row = 0; row < Math.Min(rows, m_Rows); row++)
-				{
-					Array.Copy(m_Cells, row * m_Columns, cells, row * columns, Math.Min(columns, m_Columns));
-				}
-				m_Cells = cells;
-				m_Columns = columns;
-				m_Rows = rows;
-				m_CursorLeft = Math.Min(m_CursorLeft, columns - 1);
-				m_CursorTop = Math.Min(m_CursorTop, rows - 1);
-				m_WrapPending = false;
-				m_Dirty = true;
-				if (m_CustomScreen != null)
-				{
-					m_CustomScreen.Resize(columns, rows);
-				}
 			}
 		}
 

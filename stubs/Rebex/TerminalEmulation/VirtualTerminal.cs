@@ -44,8 +44,8 @@ namespace Rebex.TerminalEmulation
 		internal VirtualTerminal(Scripting scripting)
 		{
 			m_Scripting = scripting;
-			m_Screen = new TerminalScreen(80, 24);
-			m_Options = new TerminalOptions(m_Screen);
+			m_Screen = new TerminalScreen(TerminalScreen.HostColumns, TerminalScreen.HostRows);
+			m_Options = new TerminalOptions();
 		}
 
 		public TerminalScreen Screen
