@@ -258,25 +258,55 @@ namespace MIRAREN.Tests
 			return Directory.GetFiles (dir, "DOCK_*").Select (Path.GetFileName).ToArray ();
 		}
 
+		static bool Showing (Activity a, int id)
+		{
+			return Device.OnUiThread (() => a.FindViewById (id).Visibility == ViewStates.Visible);
+		}
+
 		[Fact]
-		public void SnapshotWithCaptionIsSavedAsNamedAndUploadedToTheShare ()
+		public void CameraOffersSaveOnlyOnceAPictureIsTaken ()
+		{
+			int[] buttons = { MIRAREN.Droid.Resource.Id.backButton, MIRAREN.Droid.Resource.Id.cancelButton, MIRAREN.Droid.Resource.Id.clickButton,
+				MIRAREN.Droid.Resource.Id.textButton, MIRAREN.Droid.Resource.Id.edittextButton, MIRAREN.Droid.Resource.Id.okButton, MIRAREN.Droid.Resource.Id.menuButton };
+			Assert.True (Menus.Select (app.Activity, "Snapshot"));
+			var camera = Top<CameraActivity> ();
+			Assert.Equal (new [] { buttons [0], buttons [2], buttons [6] }, buttons.Where (id => Showing (camera, id)));
+			Thread.Sleep (300);
+			Click (camera, MIRAREN.Droid.Resource.Id.clickButton);
+			Assert.True (Until (() => buttons.Where (id => Showing (camera, id)).SequenceEqual (new [] { buttons [1], buttons [3], buttons [5] })));
+			Device.OnUiThread (() => camera.Finish ());
+		}
+
+		// Keys typed into a dialog as the device hands them on, whichever dialog is on top.
+		public static void Type (Dialog d, string keys)
+		{
+			Device.OnUiThread (() => {
+				foreach (char c in keys) {
+					var (code, meta) = KeyEvent.KeyOf (c);
+					d.DispatchKeyEvent (new KeyEvent (0, 0, KeyEventActions.Down, code, 0, meta));
+					d.DispatchKeyEvent (new KeyEvent (0, 0, KeyEventActions.Up, code, 0, meta));
+				}
+			});
+		}
+
+		// A picture taken, its caption typed into Add Text when one is given, saved, and uploaded
+		// to the share.
+		byte[] Snapshot (CameraActivity camera, string caption)
 		{
 			string share = Path.Combine (Services, "share");
 			var before = Pictures (share);
-			Assert.True (Menus.Select (app.Activity, "Snapshot"));
-			var camera = Top<CameraActivity> ();
-			Assert.True (Until (() => Device.OnUiThread (() => camera.FindViewById (MIRAREN.Droid.Resource.Id.clickButton).Visibility == ViewStates.Visible)));
 			Thread.Sleep (300);
 			Click (camera, MIRAREN.Droid.Resource.Id.clickButton);
-			Assert.True (Until (() => Device.OnUiThread (() => camera.FindViewById (MIRAREN.Droid.Resource.Id.okButton).Visibility == ViewStates.Visible)));
-
-			Click (camera, MIRAREN.Droid.Resource.Id.textButton);
-			AlertDialog caption = null;
-			Assert.True (Until (() => (caption = Device.ShownDialogs.OfType<AlertDialog> ().LastOrDefault (d => d.Title == "Add Text")) != null));
-			Device.OnUiThread (() => {
-				caption.Window.DecorView.FindViewById<Android.Widget.EditText> (MIRAREN.Droid.Resource.Id.etAddText).Text = "Dock 4";
-				caption.GetButton ((int) DialogButtonType.Positive).PerformClick ();
-			});
+			Assert.True (Until (() => Showing (camera, MIRAREN.Droid.Resource.Id.textButton)));
+			if (caption != null) {
+				Assert.False (Showing (camera, MIRAREN.Droid.Resource.Id.okButton), "no Save before the required caption");
+				Click (camera, MIRAREN.Droid.Resource.Id.textButton);
+				AlertDialog add = null;
+				Assert.True (Until (() => (add = Device.ShownDialogs.OfType<AlertDialog> ().LastOrDefault (d => d.Title == "Add Text")) != null));
+				Type (add, caption);
+				Device.OnUiThread (() => add.GetButton ((int) DialogButtonType.Positive).PerformClick ());
+			}
+			Assert.True (Until (() => Showing (camera, MIRAREN.Droid.Resource.Id.okButton)));
 			Click (camera, MIRAREN.Droid.Resource.Id.okButton);
 
 			string[] added = null;
@@ -285,7 +315,23 @@ namespace MIRAREN.Tests
 			Assert.Matches (@"^DOCK_MIRAREN0001_\d+_\d{4}_\d{2}_\d{2}_\d{6}\.jpeg$", added [0]);
 			byte[] jpeg = File.ReadAllBytes (Path.Combine (share, added [0]));
 			Assert.Equal (new byte [] { 0xff, 0xd8 }, jpeg.Take (2));
-			Device.OnUiThread (() => camera.Finish ());
+			return jpeg;
+		}
+
+		[Fact]
+		public void SnapshotWithTypedCaptionIsSavedAsNamedAndUploadedToTheShare ()
+		{
+			var settings = App.m_objConfigReader.m_SnapShotSettings;
+			Assert.True (Menus.Select (app.Activity, "Snapshot"));
+			var camera = Top<CameraActivity> ();
+			try {
+				byte[] plain = Snapshot (camera, null);
+				settings.m_IsAddTextMandate = true;
+				Assert.NotEqual (plain, Snapshot (camera, "Dock 4"));
+			} finally {
+				settings.m_IsAddTextMandate = false;
+				Device.OnUiThread (() => camera.Finish ());
+			}
 		}
 
 		static string Picture (string dir, string name)

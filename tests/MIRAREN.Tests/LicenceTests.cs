@@ -8,8 +8,8 @@ using Xunit;
 
 namespace MIRAREN.Tests
 {
-	// Closing the app, each test with an app of its own: the refused licence's OK, and the logout
-	// with its exit password.
+	// Each test with an app of its own: closing it (the refused licence's OK, the logout with its
+	// exit password), the SSH login dialog, and the orientation setting.
 	public class LicenceTests
 	{
 		static AlertDialog Shown (string title)
@@ -49,6 +49,47 @@ namespace MIRAREN.Tests
 				Assert.True (AppTests.Until (() => toasts.Contains ("Logging out!") && Device.TopActivity == null));
 			} finally {
 				Device.ToastShown -= onToast;
+				Device.Shutdown ();
+			}
+		}
+
+		// The app started with the given te_settings.xml sections, imported by EZConfig.
+		static MainActivity Start (string sections)
+		{
+			Application.DeviceDirectory = Directory.CreateTempSubdirectory ("miraren-app").FullName;
+			TelnetConnection.m_onFocusLost = false;
+			Device.Broadcast (Application.Context, new Android.Content.Intent ("com.honeywell.ezconfig.intent.action.IMPORT_XML")
+				.PutExtra ("EXM", "<ConfigDoc name=\"te_settings\">" + sections + "</ConfigDoc>"));
+			return (MainActivity) Device.Launch (typeof (MainActivity).Assembly);
+		}
+
+		[Fact]
+		public void SshLoginDialogTakesTheTypedUserAndPassword ()
+		{
+			try {
+				var main = Start ("<Section name=\"Session 1\"><Key name=\"Host1\">127.0.0.1</Key><Key name=\"Port Number1\">2222</Key>"
+					+ "<Key name=\"Protocol1\">1</Key><Key name=\"Emulation1\">1</Key></Section>");
+				Shown ("License Expired");
+				AppTests.Type (Shown ("SSH Login Page"), "mirarentest\tSecret123\n");
+				Assert.True (AppTests.Until (() => main.ApplicationObj.ConnectionStatus.Text == "Connected"));
+				var screen = ClientHostCommLayerPCL.SharedVirtualTerminal.DisplayVirtualTerminal.Screen;
+				Assert.True (AppTests.Until (() => screen.GetRegionText (0, screen.CursorTop, 80, 1) [0].StartsWith ("$")), "the shell's prompt");
+			} finally {
+				Device.Shutdown ();
+			}
+		}
+
+		[Fact]
+		public void LandscapeOrientationTurnsTheScreen ()
+		{
+			try {
+				var main = Start ("<Section name=\"General\"><Key name=\"Orientation\">2</Key></Section>");
+				Shown ("License Expired");
+				Assert.Equal ((800, 480), (Device.ScreenWidth, Device.ScreenHeight));
+				Assert.Equal (MIRAREN.DeviceOrientations.Landscape, Xamarin.Forms.DependencyService.Get<MIRAREN.IDeviceOrientation> ().GetOrientation ());
+				Device.OnUiThread (() => Device.LayOut (main));
+				Assert.Equal (800, main.Window.DecorView.Width);
+			} finally {
 				Device.Shutdown ();
 			}
 		}

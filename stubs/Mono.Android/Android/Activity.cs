@@ -21,7 +21,7 @@ namespace Android.App
 		public string Theme { get; set; }
 		public bool MainLauncher { get; set; }
 		public ConfigChanges ConfigurationChanges { get; set; }
-		public ScreenOrientation ScreenOrientation { get; set; }
+		public ScreenOrientation ScreenOrientation { get; set; } = ScreenOrientation.Unspecified;
 	}
 
 	public enum Result
@@ -39,8 +39,10 @@ namespace Android.App
 		internal Intent mResultData;
 		bool finishing, created;
 
+		// The orientation is the one the manifest declares, until the activity asks for another.
 		public Activity ()
 		{
+			RequestedOrientation = ((ActivityAttribute) Attribute.GetCustomAttribute (GetType (), typeof (ActivityAttribute)))?.ScreenOrientation ?? ScreenOrientation.Unspecified;
 		}
 
 		public virtual Intent Intent { get; set; }
@@ -122,6 +124,7 @@ namespace Android.App
 			OnStart ();
 			OnResume ();
 			OnPostResume ();
+			Window.FocusFirst ();
 		}
 
 		internal void PerformPause () { OnPause (); }
@@ -133,6 +136,7 @@ namespace Android.App
 			OnStart ();
 			OnResume ();
 			OnPostResume ();
+			Window.FocusFirst ();
 		}
 
 		internal void PerformDestroy (bool wasTop)
@@ -225,7 +229,7 @@ namespace Android.App
 				return true;
 			switch (e.Action) {
 			case KeyEventActions.Down:
-				return OnKeyDown (e.KeyCode, e);
+				return OnKeyDown (e.KeyCode, e) || Window.Navigate (e);
 			case KeyEventActions.Up:
 				return OnKeyUp (e.KeyCode, e);
 			}

@@ -16,9 +16,22 @@ namespace Android.StandIn
 {
 	public static class Device
 	{
-		// The screen in pixels and its density.
-		public static int ScreenWidth = 480, ScreenHeight = 800;
+		// The screen in pixels and its density: the device is held upright (480 x 800) and turns
+		// as the top activity's RequestedOrientation asks.
+		public static int ScreenWidth { get { return (int) Rotation % 2 == 0 ? 480 : 800; } }
+		public static int ScreenHeight { get { return (int) Rotation % 2 == 0 ? 800 : 480; } }
 		public static float Density = 1f;
+
+		internal static SurfaceOrientation Rotation {
+			get {
+				switch (TopActivity?.RequestedOrientation) {
+				case Android.Content.PM.ScreenOrientation.Landscape:
+				case Android.Content.PM.ScreenOrientation.SensorLandscape: return SurfaceOrientation.Rotation90;
+				case Android.Content.PM.ScreenOrientation.ReverseLandscape: return SurfaceOrientation.Rotation270;
+				default: return SurfaceOrientation.Rotation0;
+				}
+			}
+		}
 
 		// What the device shows and logs, for the device program and tests.
 		public static event Action<Dialog> DialogShown;

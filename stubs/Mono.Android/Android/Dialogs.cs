@@ -54,6 +54,7 @@ namespace Android.App
 					Device.Dialogs.Add (this);
 				}
 				OnShow ();
+				window.FocusFirst ();
 				ShowEvent?.Invoke (this, EventArgs.Empty);
 				Device.OnDialogShown (this);
 			});
@@ -102,7 +103,7 @@ namespace Android.App
 				Cancel ();
 				return true;
 			}
-			return false;
+			return window.Navigate (e);
 		}
 
 		public virtual bool DispatchTouchEvent (MotionEvent e)
@@ -175,7 +176,6 @@ namespace Android.App
 			custom.RemoveAllViews ();
 			custom.AddView (view, new ViewGroup.LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent));
 			custom.Visibility = ViewStates.Visible;
-			view.RequestFocus ();
 		}
 
 		public void SetButton (int whichButton, string text, EventHandler<DialogClickEventArgs> handler)

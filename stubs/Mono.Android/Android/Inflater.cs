@@ -42,6 +42,9 @@ namespace Android.Views
 			Type t = ViewType (e.Name.LocalName);
 			var v = (View) Activator.CreateInstance (t, context, attrs);
 			v.LayoutParameters = Params (attrs, v);
+			string visibility = attrs.GetAttributeValue (null, "visibility");
+			if (visibility != null)
+				v.Visibility = Enum.Parse<ViewStates> (visibility, true);
 			if (v is ViewGroup g)
 				foreach (XElement c in e.Elements ())
 					g.AddView (Make (c), Params (new Attrs (c), null));

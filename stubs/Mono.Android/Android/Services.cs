@@ -50,9 +50,8 @@ namespace Android.Views
 
 	public class Display : Java.Lang.Object
 	{
-		// The device is turned when its screen is wider than high.
 		public SurfaceOrientation Rotation {
-			get { return Android.StandIn.Device.ScreenWidth > Android.StandIn.Device.ScreenHeight ? SurfaceOrientation.Rotation90 : SurfaceOrientation.Rotation0; }
+			get { return Android.StandIn.Device.Rotation; }
 		}
 	}
 

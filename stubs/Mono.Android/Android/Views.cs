@@ -262,11 +262,14 @@ namespace Android.Views
 		public virtual bool OnKeyDown (Keycode keyCode, KeyEvent e) { return false; }
 		public virtual bool OnKeyUp (Keycode keyCode, KeyEvent e) { return false; }
 
+		// The focus goes to this view, or to its first focusable view when it can't take it.
 		public bool RequestFocus ()
 		{
 			Window w = Window.Of (this);
-			if (w != null)
-				w.CurrentFocus = this;
+			View v = Window.Focusables (this).FirstOrDefault ();
+			if (w == null || v == null)
+				return false;
+			w.CurrentFocus = v;
 			return true;
 		}
 
@@ -546,6 +549,41 @@ namespace Android.Views
 		internal static Window Of (View v)
 		{
 			return (v.RootView as FrameDecor)?.Owner;
+		}
+
+		// The visible views that can take the focus, in the order of the layout.
+		internal static IEnumerable<View> Focusables (View v)
+		{
+			if (v.Visibility != ViewStates.Visible)
+				yield break;
+			if (v.Focusable)
+				yield return v;
+			if (v is ViewGroup g)
+				foreach (View c in g.Children)
+					foreach (View f in Focusables (c))
+						yield return f;
+		}
+
+		// When the window shows and nothing in it has the focus, its first focusable view takes it.
+		internal void FocusFirst ()
+		{
+			if (CurrentFocus == null || Of (CurrentFocus) != this)
+				CurrentFocus = Focusables (decor).FirstOrDefault ();
+		}
+
+		// The focus moves on to the next focusable view (Tab, or Enter that a field leaves unhandled).
+		internal bool FocusNext ()
+		{
+			View next = Focusables (decor).SkipWhile (v => v != CurrentFocus).Skip (1).FirstOrDefault ();
+			if (next != null)
+				CurrentFocus = next;
+			return next != null;
+		}
+
+		// A key that nothing in the window took: Tab moves the focus on.
+		internal bool Navigate (KeyEvent e)
+		{
+			return e.KeyCode == Keycode.Tab && e.Action == KeyEventActions.Down && FocusNext ();
 		}
 
 		// Measures and lays the content out at the given size.

@@ -144,15 +144,19 @@ namespace Android.Widget
 		Done = 6,
 	}
 
-	// A text field: typed characters go into its text; Enter is its editor action.
+	// A text field: typed characters go into its text; Enter is its editor action, else the
+	// focus moves on. While empty it shows its hint.
 	public class EditText : TextView
 	{
+		readonly string hint;
+
 		public EditText (Context context) : base (context) { Init (); }
 		public EditText (Context context, IAttributeSet attrs) : base (context, attrs)
 		{
 			Init ();
 			if (attrs?.GetAttributeValue (null, "inputType")?.Contains ("Password") == true)
 				InputType = InputTypes.ClassText | InputTypes.TextVariationPassword;
+			hint = attrs?.GetAttributeValue (null, "hint");
 		}
 
 		void Init ()
@@ -175,7 +179,7 @@ namespace Android.Widget
 			if (keyCode == Keycode.Enter) {
 				var args = new EditorActionEventArgs (false, ImeAction.Unspecified, e);
 				EditorAction?.Invoke (this, args);
-				return args.Handled;
+				return args.Handled || Window.Of (this)?.FocusNext () == true;
 			}
 			if (keyCode == Keycode.Del) {
 				if (Text.Length > 0)
@@ -200,9 +204,12 @@ namespace Android.Widget
 
 		protected override void OnDraw (Canvas canvas)
 		{
-			var line = new Paint { Color = Color.Gray };
+			var line = new Paint { Color = IsFocused ? Color.Black : Color.Gray };
 			canvas.DrawLine (0, Height - 2, Width, Height - 2, line);
-			base.OnDraw (canvas);
+			if (Text.Length == 0 && hint != null)
+				canvas.DrawText (hint, 4, 4 - mPaint.Ascent (), new Paint { Color = Color.Gray, TextSize = mPaint.TextSize });
+			else
+				base.OnDraw (canvas);
 		}
 	}
 
