@@ -21,7 +21,7 @@ namespace Android.App
 		public string Theme { get; set; }
 		public bool MainLauncher { get; set; }
 		public ConfigChanges ConfigurationChanges { get; set; }
-		public ScreenOrientation ScreenOrientation { get; set; } = ScreenOrientation.Unspecified;
+		public ScreenOrientation ScreenOrientation { get; set; }
 	}
 
 	public enum Result
@@ -39,10 +39,8 @@ namespace Android.App
 		internal Intent mResultData;
 		bool finishing, created;
 
-		// The orientation is the one the manifest declares, until the activity asks for another.
 		public Activity ()
 		{
-			RequestedOrientation = ((ActivityAttribute) Attribute.GetCustomAttribute (GetType (), typeof (ActivityAttribute)))?.ScreenOrientation ?? ScreenOrientation.Unspecified;
 		}
 
 		public virtual Intent Intent { get; set; }
@@ -83,7 +81,7 @@ namespace Android.App
 			((ViewGroup) Window.DecorView).AddView (view);
 		}
 
-		public ScreenOrientation RequestedOrientation { get; set; }
+		public ScreenOrientation RequestedOrientation { get; set; } = ScreenOrientation.Unspecified;
 
 		public View CurrentFocus {
 			get { return Window.CurrentFocus; }

@@ -204,7 +204,7 @@ namespace Android.Widget
 
 		protected override void OnDraw (Canvas canvas)
 		{
-			var line = new Paint { Color = IsFocused ? Color.Black : Color.Gray };
+			var line = new Paint { Color = Color.Gray };
 			canvas.DrawLine (0, Height - 2, Width, Height - 2, line);
 			if (Text.Length == 0 && hint != null)
 				canvas.DrawText (hint, 4, 4 - mPaint.Ascent (), new Paint { Color = Color.Gray, TextSize = mPaint.TextSize });
