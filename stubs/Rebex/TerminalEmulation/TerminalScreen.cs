@@ -31,9 +31,9 @@ namespace Rebex.TerminalEmulation
 		private const int StateSkipOne = 5;
 
 		private readonly object m_Sync = new object();
-		private TerminalCell[] m_Cells;
-		private int m_Columns;
-		private int m_Rows;
+		private readonly TerminalCell[] m_Cells;
+		private readonly int m_Columns;
+		private readonly int m_Rows;
 		private int m_CursorLeft;
 		private int m_CursorTop;
 		private bool m_WrapPending;
@@ -60,12 +60,12 @@ namespace Rebex.TerminalEmulation
 
 		public int Rows
 		{
-			get { lock (m_Sync) { return m_Rows; } }
+			get { return m_Rows; }
 		}
 
 		public int Columns
 		{
-			get { lock (m_Sync) { return m_Columns; } }
+			get { return m_Columns; }
 		}
 
 		public int CursorLeft
