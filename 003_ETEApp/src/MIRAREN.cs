@@ -503,7 +503,7 @@ namespace MIRAREN
         public int ActiveSession {
             set {
                 m_ActiveSession = value;
-                eventActiveSessionChanged( m_ActiveSession);
+                eventActiveSessionChanged?.Invoke( m_ActiveSession);
             }
             get
             {
