@@ -163,6 +163,13 @@ namespace MIRAREN.Tests
 		public void AutoLoginScriptAnswersTheHostsPrompt ()
 		{
 			Assert.True (Sent ("mirarentest\r"), app.Host.Received);
+
+			// The script again, as on a reconnect, and the prompt on the host screen's last row below a long banner.
+			Func<int> logins = () => app.Host.Received.Split ("mirarentest\r").Length;
+			int before = logins ();
+			Device.OnUiThread (() => app.Activity.InitiateAutoLogin ());
+			app.Host.Send (string.Concat (Enumerable.Range (1, 30).Select (i => "\r\nbanner line " + i)) + "\r\nlogin: ");
+			Assert.True (Until (() => logins () > before), app.Host.Received);
 		}
 
 		[Fact]

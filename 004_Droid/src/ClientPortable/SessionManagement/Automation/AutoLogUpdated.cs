@@ -495,7 +495,7 @@ namespace MIRAREN.Droid
 
                             int nScreenColumns = SharedVirtualTerminal.DisplayVirtualTerminal.Screen.Columns;
                             int nScreenRows = SharedVirtualTerminal.DisplayVirtualTerminal.Screen.Rows;
-                            string[] lines = SharedVirtualTerminal.DisplayVirtualTerminal.Screen.GetRegionText(0,0,80,20);
+                            string[] lines = SharedVirtualTerminal.DisplayVirtualTerminal.Screen.GetRegionText(0,0,nScreenColumns,nScreenRows);
                             int count = 0;
                             foreach (String line in lines)
                             {
@@ -672,7 +672,7 @@ namespace MIRAREN.Droid
                 {
                     int nScreenColumns = objTerminal.Screen.Columns;
                     int nScreenRows = objTerminal.Screen.Rows;
-                    string[] lines = objTerminal.Screen.GetRegionText(0, 0, 80, 20);
+                    string[] lines = objTerminal.Screen.GetRegionText(0, 0, nScreenColumns, nScreenRows);
                     int count = 0;
                     foreach (String line in lines)
                     {
