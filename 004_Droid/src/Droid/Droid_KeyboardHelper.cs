@@ -65,6 +65,7 @@ namespace MIRAREN.Droid
             { 
                 mKeyboardView.Visibility = ViewStates.Gone;
                 mKeyboardView = null;
+                lContainerLayout?.RemoveFromParent();
             }
         }
         public void ShowCustomKeyboard(TEConfigReader.EMULATION emualtionType)
@@ -144,6 +145,8 @@ namespace MIRAREN.Droid
         public void ShowKeyboardWithAnimation()
         {
             var context = Xamarin.Forms.Forms.Context as Context;
+            if (mKeyboardView == null)
+                return;
             Android.Util.Log.Info("keyboardState", mKeyboardView.Visibility.ToString());
             if (mKeyboardView.Visibility == ViewStates.Gone)
             {
