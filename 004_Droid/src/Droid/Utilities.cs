@@ -223,7 +223,8 @@ namespace MIRAREN.Droid
                     if (downloadFile.Name.ToLower().Contains("wlan"))
                     {
                         
-                        var mac_value = BitConverter.ToString(downloadFile.GetHardwareAddress());
+                        byte[] hwAddr = downloadFile.GetHardwareAddress();
+                        var mac_value = hwAddr == null ? null : BitConverter.ToString(hwAddr);
                         if(!string.IsNullOrWhiteSpace(mac_value)){
                         macAddr = mac_value.Trim().ToUpper().Replace("-", ":");
                         }

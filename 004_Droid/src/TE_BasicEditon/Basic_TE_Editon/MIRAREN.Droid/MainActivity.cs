@@ -1451,8 +1451,9 @@ namespace MIRAREN.Droid
 
                     if (netInterface.Name.ToLower().Contains(@"wlan"))
                     {
+                        byte[] hwAddr = netInterface.GetHardwareAddress();
                         string hexString =
-                            BitConverter.ToString(netInterface.GetHardwareAddress());
+                            hwAddr == null ? null : BitConverter.ToString(hwAddr);
                         if (!string.IsNullOrWhiteSpace(hexString))
                         {
                             macAddr = hexString.Trim().ToUpper().Replace(@"-", @":");
