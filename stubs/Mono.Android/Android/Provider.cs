@@ -226,14 +226,6 @@ namespace Android.App
 			get { return Context.ExternalCacheDir; }
 		}
 	}
-
-	public partial class Activity
-	{
-		public Android.Database.ICursor ManagedQuery (Android.Net.Uri uri, string[] projection, string selection, string[] selectionArgs, string sortOrder)
-		{
-			return ContentResolver.Query (uri, projection, selection, selectionArgs, sortOrder);
-		}
-	}
 }
 
 namespace Android.Graphics

@@ -48,7 +48,7 @@ namespace MIRAREN.Droid
             string orderBy = MediaStore.Images.Media.InterfaceConsts.DateTaken + " DESC";
             string whereClause = MediaStore.Images.Media.InterfaceConsts.Data + " like ?";
             string[] whereArgs = { "%" + m_imagesPath + "%" };
-            ICursor imagecursor = ManagedQuery (MediaStore.Images.Media.ExternalContentUri, projection, whereClause, whereArgs, orderBy);
+            ICursor imagecursor = ContentResolver.Query (MediaStore.Images.Media.ExternalContentUri, projection, whereClause, whereArgs, orderBy);
             int image_column_id = imagecursor.GetColumnIndex(MediaStore.Images.Media.InterfaceConsts.Id);
 
             m_count = imagecursor.Count;
@@ -231,12 +231,14 @@ namespace MIRAREN.Droid
         Android.Content.ContentResolver cn;
         long id;
         private ImageView iv;
+        private int viewId;
 
         public DownloadFilesTask(Android.Content.ContentResolver _cn, long _id , ImageView _iv)
         {
             cn = _cn;
             id = _id;
             iv = _iv;
+            viewId = _iv != null ? _iv.Id : 0;
         }
 
         protected override Bitmap RunInBackground(params int[] arr)
@@ -252,8 +254,11 @@ namespace MIRAREN.Droid
                 base.OnPostExecute(result);
                 if (iv != null)
                 {
-                    iv.SetImageBitmap(result);
-                    iv.SetBackgroundDrawable(null);
+                    if (iv.Id == viewId)
+                    {
+                        iv.SetImageBitmap(result);
+                        iv.SetBackgroundDrawable(null);
+                    }
                 }
                 else
                 {
