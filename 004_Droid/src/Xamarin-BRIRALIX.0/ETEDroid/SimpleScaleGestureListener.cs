@@ -68,8 +68,11 @@ private EmulationDisplayScreen mobjDisplayScreen;
 
             var iActiveSessionID = mobjDisplayScreen.iActiveSession;
 
-            App.m_objConfigReader.m_ListOfSessions[iActiveSessionID].m_LCDParameter.m_ScreenRows = mobjDisplayScreen.MaxRowVisible;
-            App.m_objConfigReader.m_ListOfSessions[iActiveSessionID].m_LCDParameter.m_ScreenColumns = mobjDisplayScreen.MaxCloumnVisible;
+            if (App.m_objConfigReader != null)
+            {
+                App.m_objConfigReader.m_ListOfSessions[iActiveSessionID].m_LCDParameter.m_ScreenRows = mobjDisplayScreen.MaxRowVisible;
+                App.m_objConfigReader.m_ListOfSessions[iActiveSessionID].m_LCDParameter.m_ScreenColumns = mobjDisplayScreen.MaxCloumnVisible;
+            }
 
             return base.OnScale(detector);
         }
