@@ -296,12 +296,9 @@ namespace MIRAREN.Tests
 			});
 		}
 
-		// A picture taken, its caption typed into Add Text when one is given, saved, and uploaded
-		// to the share.
-		byte[] Snapshot (CameraActivity camera, string caption)
+		// A picture taken, and its caption typed into Add Text when one is given.
+		static void TakePicture (CameraActivity camera, string caption)
 		{
-			string share = Path.Combine (Services, "share");
-			var before = Pictures (share);
 			Thread.Sleep (300);
 			Click (camera, MIRAREN.Droid.Resource.Id.clickButton);
 			Assert.True (Until (() => Showing (camera, MIRAREN.Droid.Resource.Id.textButton)));
@@ -313,6 +310,14 @@ namespace MIRAREN.Tests
 				Type (add, caption);
 				Device.OnUiThread (() => add.GetButton ((int) DialogButtonType.Positive).PerformClick ());
 			}
+		}
+
+		// A picture taken, captioned when a caption is given, saved upright, and uploaded to the share.
+		byte[] Snapshot (CameraActivity camera, string caption)
+		{
+			string share = Path.Combine (Services, "share");
+			var before = Pictures (share);
+			TakePicture (camera, caption);
 			Assert.True (Until (() => Showing (camera, MIRAREN.Droid.Resource.Id.okButton)));
 			Click (camera, MIRAREN.Droid.Resource.Id.okButton);
 
@@ -322,6 +327,8 @@ namespace MIRAREN.Tests
 			Assert.Matches (@"^DOCK_MIRAREN0001_\d+_\d{4}_\d{2}_\d{2}_\d{6}\.jpeg$", added [0]);
 			byte[] jpeg = File.ReadAllBytes (Path.Combine (share, added [0]));
 			Assert.Equal (new byte [] { 0xff, 0xd8 }, jpeg.Take (2));
+			Bitmap saved = BitmapFactory.DecodeStream (new MemoryStream (jpeg));
+			Assert.True (saved.Height > saved.Width, "the camera's landscape picture is turned upright");
 			return jpeg;
 		}
 
@@ -335,6 +342,13 @@ namespace MIRAREN.Tests
 				byte[] plain = Snapshot (camera, null);
 				settings.m_IsAddTextMandate = true;
 				Assert.NotEqual (plain, Snapshot (camera, "Dock 4"));
+
+				// A captioned picture cancelled: the next one is turned upright all the same.
+				TakePicture (camera, "Dock 5");
+				Assert.True (Until (() => Showing (camera, MIRAREN.Droid.Resource.Id.okButton)));
+				Click (camera, MIRAREN.Droid.Resource.Id.cancelButton);
+				settings.m_IsAddTextMandate = false;
+				Snapshot (camera, null);
 			} finally {
 				settings.m_IsAddTextMandate = false;
 				Device.OnUiThread (() => camera.Finish ());

@@ -41,7 +41,6 @@ namespace MIRAREN.Droid
         private string m_image_fileName = string.Empty;
         private string m_image_fileExtension = string.Empty;
         private string m_image_fileLocation = string.Empty;
-        private string m_image_FilePath = string.Empty;
         private string m_image_tempFilePath = string.Empty;
 
         private string m_serialNumber = string.Empty;
@@ -102,10 +101,14 @@ namespace MIRAREN.Droid
                 if (m_okButton.Visibility != ViewStates.Invisible)
                 {
                     string image_fileName_thread = m_image_fileName;
+                    string image_tempFilePath_thread = m_image_tempFilePath;
+                    string image_FilePath_thread = string.Empty;
+                    bool isRotatedAlready_thread = m_isRotatedAlready;
+                    m_isRotatedAlready = false;
 
                     new System.Threading.Thread(new System.Threading.ThreadStart(() =>
                     {
-                        Bitmap decodedBitmap = BitmapFactory.DecodeFile(m_image_tempFilePath);
+                        Bitmap decodedBitmap = BitmapFactory.DecodeFile(image_tempFilePath_thread);
                         Bitmap rotatedBitmap = decodedBitmap;
 
                         try
@@ -115,22 +118,21 @@ namespace MIRAREN.Droid
 
                             if (m_image_fileName_Original.Contains("%C"))
                             {
-                                image_fileName_thread = image_fileName_thread.Replace("%C", m_counter++.ToString());
+                                image_fileName_thread = image_fileName_thread.Replace("%C", (System.Threading.Interlocked.Increment(ref m_counter) - 1).ToString());
                             }
 
                             if (m_image_fileName_Original.Contains("%T"))
                             {
                                 image_fileName_thread = image_fileName_thread.Replace("%T", dateStr);
-                                m_image_FilePath = m_image_fileLocation + "/" + image_fileName_thread + "." + m_image_fileExtension;
+                                image_FilePath_thread = m_image_fileLocation + "/" + image_fileName_thread + "." + m_image_fileExtension;
                             }
                             else
-                                m_image_FilePath = m_image_fileLocation + "/" + image_fileName_thread + "_" + dateStr + "." + m_image_fileExtension;
+                                image_FilePath_thread = m_image_fileLocation + "/" + image_fileName_thread + "_" + dateStr + "." + m_image_fileExtension;
 
-                            if (!m_isRotatedAlready)
+                            if (!isRotatedAlready_thread)
                             {
                                 rotatedBitmap = rotateImageBmp(decodedBitmap, 90);
                             }
-                            m_isRotatedAlready = false;
 
                             Android.Graphics.Bitmap.CompressFormat compressFormat = null;
                             switch (m_image_fileExtension.ToLower())
@@ -142,21 +144,21 @@ namespace MIRAREN.Droid
                                     compressFormat = Android.Graphics.Bitmap.CompressFormat.Jpeg;
                                     break;
                             }
-                            using (FileStream fs = new FileStream(m_image_FilePath, FileMode.Create))
+                            using (FileStream fs = new FileStream(image_FilePath_thread, FileMode.Create))
                             {
                                 rotatedBitmap.Compress(compressFormat, 100, fs);
                             }
 
                             Intent mediaScanIntent = new Intent(Intent.ActionMediaScannerScanFile);
-                            Android.Net.Uri contentURI = Android.Net.Uri.FromFile(new File(m_image_FilePath));
+                            Android.Net.Uri contentURI = Android.Net.Uri.FromFile(new File(image_FilePath_thread));
                             mediaScanIntent.SetData(contentURI);
                             SendBroadcast(mediaScanIntent);
 
-                            System.IO.File.Delete(m_image_tempFilePath);
+                            System.IO.File.Delete(image_tempFilePath_thread);
 
                             if (!App.m_objConfigReader.m_SnapShotSettings.m_IsImageSendMethodManual.Equals(1))
                             {
-                                Utilities.UploadFilesOnThread(new string[] { m_image_FilePath });
+                                Utilities.UploadFilesOnThread(new string[] { image_FilePath_thread });
                             }
                         }
                         catch (Exception ex)
@@ -198,6 +200,7 @@ namespace MIRAREN.Droid
             m_cancelButton.Click += (b, c) =>
             {
                 System.IO.File.Delete(m_image_tempFilePath);
+                m_isRotatedAlready = false;
 
                 showCameraInstance();
                 showCameraView();
@@ -748,10 +751,13 @@ namespace MIRAREN.Droid
 
         public void SurfaceDestroyed(ISurfaceHolder holder)
         {
-            m_camera.StopPreview();
-            m_camera.SetPreviewCallback(null);
-            m_camera.Release();
-            m_camera = null;
+            if (m_camera != null)
+            {
+                m_camera.StopPreview();
+                m_camera.SetPreviewCallback(null);
+                m_camera.Release();
+                m_camera = null;
+            }
 
             GC.Collect();
         }
