@@ -12,7 +12,7 @@ using Xunit;
 
 namespace MIRAREN.Tests
 {
-	// 003's BasicLayout with the Android app's own keyboard files and validation (DroidKeyboardHelper):
+	// ETEApp's BasicLayout with the Android app's own keyboard files and validation (DroidKeyboardHelper):
 	// the 32-key pad from the device's CustomKeyboard.xml, checked against Assets/CustomKeyboard.xsd.
 	public class BasicLayoutTests : IDisposable
 	{

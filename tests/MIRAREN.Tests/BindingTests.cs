@@ -11,7 +11,7 @@ using Xunit;
 
 namespace MIRAREN.Tests
 {
-	// 001 and 005: the Honeywell bindings against the Java stand-ins, and the licence chain.
+	// DataCollectionLib and MIRAREN.Droid.Licensing: the Honeywell bindings against the Java stand-ins, and the licence chain.
 	public class BindingTests
 	{
 		class TestContext : Android.Content.Context

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace MIRAREN.Tests
 {
-	// 003: te_settings.xml (EZConfig) into the preferences and the configuration model.
+	// ETEApp: te_settings.xml (EZConfig) into the preferences and the configuration model.
 	public class ConfigReaderTests : IDisposable
 	{
 		const string TwoSessionsXml = @"<?xml version=""1.0"" encoding=""utf-8""?>
@@ -135,7 +135,7 @@ namespace MIRAREN.Tests
 			DirectoryInfo root = new DirectoryInfo (AppContext.BaseDirectory);
 			while (!File.Exists (Path.Combine (root.FullName, "MIRAREN.slnx")))
 				root = root.Parent;
-			Android.Content.Res.AssetManager.AssetsDirectory = Path.Combine (root.FullName, "004_Droid", "Assets");
+			Android.Content.Res.AssetManager.AssetsDirectory = Path.Combine (root.FullName, "MIRAREN.Droid", "Assets");
 
 			TEConfiguration config = ConfigClassFactory.GetObject ().LoadTEConfiguration (Android.App.Application.Context);
 

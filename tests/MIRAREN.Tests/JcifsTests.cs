@@ -8,7 +8,7 @@ using Xunit;
 
 namespace MIRAREN.Tests
 {
-	// 007: the jcifs bindings against Debian's jcifs jar and the Samba share that .ci/services starts.
+	// JCIFS.Library: the jcifs bindings against Debian's jcifs jar and the Samba share that .ci/services starts.
 	public class JcifsTests
 	{
 		static string ShareDir => Path.Combine (System.Environment.GetEnvironmentVariable ("MIRAREN_SERVICES") ?? "/tmp/miraren-services", "share");

@@ -15,7 +15,7 @@ using Xunit;
 
 namespace MIRAREN.Tests
 {
-	// 009 with 002: Telnet and SSH sessions from the configuration, against hosts on 127.0.0.1.
+	// SessionConnection with ClientHostCommLayerPCL: Telnet and SSH sessions from the configuration, against hosts on 127.0.0.1.
 	public class SessionTests
 	{
 		// A Telnet host of the test: greets each connection, keeps what it receives (option
@@ -125,7 +125,7 @@ namespace MIRAREN.Tests
 					DirectoryInfo root = new DirectoryInfo (AppContext.BaseDirectory);
 					while (!File.Exists (Path.Combine (root.FullName, "MIRAREN.slnx")))
 						root = root.Parent;
-					Android.Content.Res.AssetManager.AssetsDirectory = Path.Combine (root.FullName, "004_Droid", "Assets");
+					Android.Content.Res.AssetManager.AssetsDirectory = Path.Combine (root.FullName, "MIRAREN.Droid", "Assets");
 					s_app = new App ();
 					SharedVirtualTerminal.m_FireDataRecievedEvent += (t, current) => { };
 				}

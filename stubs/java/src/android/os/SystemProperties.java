@@ -1,7 +1,7 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Android's code.
  * The device's system properties are the Java VM's System properties. Reached by
- * reflection from 004_Droid (ClientPortable/SessionManagement/Automation/PropertyAccess.cs:
+ * reflection from MIRAREN.Droid (ClientPortable/SessionManagement/Automation/PropertyAccess.cs:
  * Class.forName("android.os.SystemProperties"), getDeclaredMethod "get"(String) and
  * "set"(String, String)).
  */

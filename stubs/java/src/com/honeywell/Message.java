@@ -1,6 +1,6 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
- * Shape taken from its uses in the 001_DataCollectionLib binding
+ * Shape taken from its uses in the DataCollectionLib binding
  * (com.honeywell.aidc.DcsJsonRpcHelper.build(...) returns one, checkRuntimeError(...) takes
  * one): a JSON-RPC style message with a method name, its params as JSON text (or null), and
  * an error text (null unless the message reports an error).

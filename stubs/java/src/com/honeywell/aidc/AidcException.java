@@ -1,6 +1,6 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
- * Written from its uses in the 001_DataCollectionLib binding: the base class of the
+ * Written from its uses in the DataCollectionLib binding: the base class of the
  * AIDC scanner exceptions (ScannerUnavailableException, ScannerNotClaimedException,
  * InvalidScannerNameException).
  */

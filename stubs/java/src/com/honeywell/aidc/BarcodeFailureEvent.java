@@ -1,6 +1,6 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
- * Written from the C# binding in 001_DataCollectionLib: a failed decode, holding the
+ * Written from the C# binding in DataCollectionLib: a failed decode, holding the
  * timestamp given to its constructor. Like every java.util.EventObject it needs a
  * non-null source.
  */

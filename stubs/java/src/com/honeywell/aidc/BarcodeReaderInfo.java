@@ -1,6 +1,6 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
- * Written from the C# binding in 001_DataCollectionLib: the description of one barcode
+ * Written from the C# binding in DataCollectionLib: the description of one barcode
  * reader, holding the values given to its constructor. The binding declares it Parcelable,
  * so it writes itself to a Parcel and CREATOR reads it back.
  */

@@ -1,6 +1,6 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
- * Written from the C# binding in 001_DataCollectionLib: the constants carry the values
+ * Written from the C# binding in DataCollectionLib: the constants carry the values
  * that the binding declares.
  */
 package com.honeywell.aidc;

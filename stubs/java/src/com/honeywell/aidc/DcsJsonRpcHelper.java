@@ -1,6 +1,6 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
- * Written from the C# binding in 001_DataCollectionLib: build(...) makes a JSON-RPC style
+ * Written from the C# binding in DataCollectionLib: build(...) makes a JSON-RPC style
  * com.honeywell.Message (the method name, and the params as JSON text); checkRuntimeError
  * throws a RuntimeException when a message carries an error.
  */

@@ -1,6 +1,6 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
- * Written from the C# binding in 001_DataCollectionLib (com/honeywell/aidc/ScannerUnavailableException,
+ * Written from the C# binding in DataCollectionLib (com/honeywell/aidc/ScannerUnavailableException,
  * a sealed subclass of AidcException).
  */
 package com.honeywell.aidc;

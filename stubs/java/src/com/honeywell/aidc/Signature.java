@@ -1,6 +1,6 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
- * Written from the C# binding in 001_DataCollectionLib: a captured signature, holding the
+ * Written from the C# binding in DataCollectionLib: a captured signature, holding the
  * guidance string and the image given to its constructor.
  */
 package com.honeywell.aidc;

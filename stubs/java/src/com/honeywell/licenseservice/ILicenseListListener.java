@@ -1,6 +1,6 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
- * Written from the C# binding in 005_MIRARENDroidLicensing
+ * Written from the C# binding in MIRAREN.Droid.Licensing
  * (ILicenseListListenerImplementor.cs): the answer to ILicenseManager.getLicenseList.
  */
 package com.honeywell.licenseservice;

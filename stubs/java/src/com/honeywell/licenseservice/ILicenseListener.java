@@ -1,6 +1,6 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
- * Written from the C# binding in 005_MIRARENDroidLicensing (ILicenseListenerImplementor.cs):
+ * Written from the C# binding in MIRAREN.Droid.Licensing (ILicenseListenerImplementor.cs):
  * the answer to ILicenseManager.obtainLicense.
  */
 package com.honeywell.licenseservice;

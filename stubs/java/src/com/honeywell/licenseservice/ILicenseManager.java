@@ -1,6 +1,6 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
- * Written from the C# binding in 005_MIRARENDroidLicensing (ILicenseManagerImplementor.cs):
+ * Written from the C# binding in MIRAREN.Droid.Licensing (ILicenseManagerImplementor.cs):
  * the licence service's interface.
  */
 package com.honeywell.licenseservice;

@@ -1,6 +1,6 @@
 /*
  * Stand-in written for the MIRAREN project (stubs/java); it is not Honeywell's code.
- * Written from the C# binding in 005_MIRARENDroidLicensing (LicenseParcel.cs): one licence
+ * Written from the C# binding in MIRAREN.Droid.Licensing (LicenseParcel.cs): one licence
  * as the licence service passes it, a Parcelable with a getter and setter per field and a
  * Bundle of keys. writeToParcel writes the fields in a fixed order; the Parcel constructor
  * (and CREATOR) reads them back in the same order.

@@ -1,4 +1,4 @@
-// Binding written for this project in the generated style: the jcifs.dcerpc classes that 007 names (jcifs 1.3.19).
+// Binding written for this project in the generated style: the jcifs.dcerpc classes that JCIFS.Library names (jcifs 1.3.19).
 using System;
 using Android.Runtime;
 

@@ -1,4 +1,4 @@
-// Binding written for this project in the generated style: the jcifs.dcerpc.msrpc classes that 007's Msrpc* classes derive from or take (jcifs 1.3.19).
+// Binding written for this project in the generated style: the jcifs.dcerpc.msrpc classes that JCIFS.Library's Msrpc* classes derive from or take (jcifs 1.3.19).
 using System;
 using Android.Runtime;
 

@@ -1,4 +1,4 @@
-// Binding written for this project in the generated style: the jcifs.smb classes that 007 and 004 name (jcifs 1.3.19).
+// Binding written for this project in the generated style: the jcifs.smb classes that JCIFS.Library and MIRAREN.Droid name (jcifs 1.3.19).
 using System;
 using Android.Runtime;
 

@@ -1,4 +1,4 @@
-// Binding written for this project in the generated style: jcifs.util.transport Request and Response, which 007's Transport and SmbTransport pass (jcifs 1.3.19).
+// Binding written for this project in the generated style: jcifs.util.transport Request and Response, which JCIFS.Library's Transport and SmbTransport pass (jcifs 1.3.19).
 using System;
 using Android.Runtime;
 
