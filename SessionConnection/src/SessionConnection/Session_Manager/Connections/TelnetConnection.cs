@@ -128,8 +128,7 @@ namespace MIRAREN.SessionManagement
         /// </summary>
         public bool isHostReachable(string serverAddress, int serverTCPport, int timeoutMS)
         {
-            bool ret = false;
-            return ret;
+            return false;
         }
 
         public void OnActiveSessionChanged(int iSessionIndex)
@@ -152,7 +151,7 @@ namespace MIRAREN.SessionManagement
         {
             try
             {
-                if (isHostReachable(m_strIPAddress, miPortNumber, 30000))
+                if (isHostReachable(m_strIPAddress, miPortNumber, Constants.SOCKET_TIMEOUT))
                 {
                     //If port is establised, raise the event.
                     m_TerminalState = TerminalState.DataReceived;
@@ -268,8 +267,7 @@ namespace MIRAREN.SessionManagement
                     catch (Exception ex)
                     {
                         m_TerminalState = TerminalState.Disconnected;
-                        string errCodw = ex.Message + ex.StackTrace;
-                        Android.Util.Log.Error(MethodBase.GetCurrentMethod().Name, errCodw);
+                        Android.Util.Log.Error(MethodBase.GetCurrentMethod().Name, ex.Message + ex.StackTrace);
                         CloseConnection();
                         return false;
                     }
@@ -326,8 +324,8 @@ namespace MIRAREN.SessionManagement
         /// <param name="ActivesessionIndx"></param>
         private void ConnectToSSH(TelnetConnectionParameters obj,int ActivesessionIndx)
         {
-            bool g =false;
-            bool p =false;
+            bool userNameWasBlank =false;
+            bool passwordWasBlank =false;
             bool loginPrompted = false;
 
             try
@@ -346,11 +344,11 @@ namespace MIRAREN.SessionManagement
                     {
                         if (obj.m_UserName.Trim() == "")
                         {
-                            g = true;
+                            userNameWasBlank = true;
                         }
                         if(obj.m_Password.Trim() == "")
                         {
-                            p = true;
+                            passwordWasBlank = true;
                         }
                         
                         if(ActivesessionIndx != obj.m_sessionIndex)
@@ -372,7 +370,7 @@ namespace MIRAREN.SessionManagement
                 {
                     if (obj.m_UserName.Trim() == "")
                     {
-                        g = true;
+                        userNameWasBlank = true;
                     }
 
                     obj.m_RunSSHLoginDelegate(true, obj);
@@ -385,8 +383,7 @@ namespace MIRAREN.SessionManagement
 
                 if (obj.m_PrivateKey != "")
                 {
-                    SshPrivateKey x = new SshPrivateKey(obj.m_PrivateKey, obj.m_Passphrase);
-                    m_sSHConnection.Login(obj.m_UserName, x);
+                    m_sSHConnection.Login(obj.m_UserName, new SshPrivateKey(obj.m_PrivateKey, obj.m_Passphrase));
                 }
                 else
                 {
@@ -402,11 +399,11 @@ namespace MIRAREN.SessionManagement
             }
             finally
             {
-                if (p)
+                if (passwordWasBlank)
                 {
                     obj.m_Password = "";
                 }
-                if (g)
+                if (userNameWasBlank)
                 {
                     obj.m_UserName = "";
                 }
