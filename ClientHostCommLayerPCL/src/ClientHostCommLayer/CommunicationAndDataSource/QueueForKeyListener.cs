@@ -30,9 +30,9 @@ namespace ClientHostCommLayerPCL
 							if (strKey == App.m_objBasicLayout.m_keyToActivateMacro) {
 								activateMacro = true;
 							} else {
-								foreach (var dictKeyLayoutParams in App.m_objBasicLayout.m_dictKeyLayoutParams.Values) {
+								foreach (var lstModeKeys in App.m_objBasicLayout.m_dictKeyLayoutParams.Values) {
 									bool blnIsKeyPressed = false;
-									foreach (var keyDesc in dictKeyLayoutParams) {
+									foreach (var keyDesc in lstModeKeys) {
 										if (keyDesc.m_text.Equals (strKey)) {
 											if (activateMacro) {
 												strKey = keyDesc.m_macro;

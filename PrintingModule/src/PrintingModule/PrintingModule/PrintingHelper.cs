@@ -49,8 +49,7 @@ namespace PrintingModule
         {
             if (taskQueue.Count > 0)
             {
-                String datas = (string)taskQueue.Dequeue();
-                PrintTask(datas);
+                PrintTask((string)taskQueue.Dequeue());
             }
             System.GC.Collect();
             _timer.Start();
@@ -65,16 +64,15 @@ namespace PrintingModule
             Context _context = global::Android.App.Application.Context;
             Task.Run(() =>
            {
-               string printerObj = PreferenceManager.GetDefaultSharedPreferences(_context).GetString("printerName", string.Empty);
-               if (!string.IsNullOrEmpty(printerObj))
+               string printerName = PreferenceManager.GetDefaultSharedPreferences(_context).GetString("printerName", string.Empty);
+               if (!string.IsNullOrEmpty(printerName))
                {
                    try
                    {
-                       var printerMAc = PreferenceManager.GetDefaultSharedPreferences(_context).GetString("printerMac", string.Empty).Replace(":", "");
-                       var printerName = printerObj;
+                       var printerMacDigits = PreferenceManager.GetDefaultSharedPreferences(_context).GetString("printerMac", string.Empty).Replace(":", "");
 
                        //Splitting Mac address and printername whichever is saved in preference.
-                       var printerMac = String.Join(":", Enumerable.Range(0, 6).Select(i => printerMAc.Substring(i * 2, 2)).ToArray());
+                       var printerMac = String.Join(":", Enumerable.Range(0, 6).Select(i => printerMacDigits.Substring(i * 2, 2)).ToArray());
                        var isPrintSucesss = DoLinePrint(printerName, "bt://" + printerMac, false, printData);
                        if (!isPrintSucesss)
                            Log.Debug("PRINT", "Error while printng..");
