@@ -38,7 +38,7 @@ namespace MIRAREN.Droid
         public void OnKey(Android.Views.Keycode primaryCode, Android.Views.Keycode[] keyCodes)
         {
             int nCode = (int)primaryCode;
-            if (nCode >= -6 && nCode <= -1)
+            if (nCode >= Constants.QWR_LAYOUT && nCode <= Constants.CAPS_LC_PRESS)
             {
                 m_objKeyboardHelper.SwitchKeyboardLayout(nCode);
             }

@@ -26,12 +26,12 @@ namespace MIRAREN.Droid
         Keyboard mAIDKeyboardLayout5250_1 = null, mNumKeyboardLayout5250 = null;
         Context m_PreContext = null;
         int m_nKeyboardState = -1;
-        int[] sessionLayout = new int[4];
+        int[] sessionLayout = new int[Constants.MAX_SESSIONS];
         string validationMessage = string.Empty;
 
         public void HideKeyboard()
         {
-            var context = Xamarin.Forms.Forms.Context as Context;
+            var context = Xamarin.Forms.Forms.Context;
             var inputMethodManager = context.GetSystemService(Context.InputMethodService) as InputMethodManager;
             if (inputMethodManager != null)
             { 
@@ -47,7 +47,7 @@ namespace MIRAREN.Droid
         {
             HideCustomKeyboard();
 
-            var context = Xamarin.Forms.Forms.Context as Context;
+            var context = Xamarin.Forms.Forms.Context;
             var inputMethodManager = context.GetSystemService(Context.InputMethodService) as InputMethodManager;
             if (inputMethodManager != null)
             {
@@ -82,7 +82,7 @@ namespace MIRAREN.Droid
             }
 
             HideKeyboard();
-            var context = Xamarin.Forms.Forms.Context as Context;
+            var context = Xamarin.Forms.Forms.Context;
             var activity = context as Activity;
             var app = Xamarin.Forms.Application.Current as App;
             if ((mKeyboardView == null && activity != null && context != null) ||  (mKeyboardView !=null && m_PreContext != context))
@@ -144,7 +144,7 @@ namespace MIRAREN.Droid
         }
         public void ShowKeyboardWithAnimation()
         {
-            var context = Xamarin.Forms.Forms.Context as Context;
+            var context = Xamarin.Forms.Forms.Context;
             if (mKeyboardView == null)
                 return;
             Android.Util.Log.Info("keyboardState", mKeyboardView.Visibility.ToString());
@@ -159,7 +159,7 @@ namespace MIRAREN.Droid
         public void ShowCustomKeyboard5250()
         {
             HideKeyboard();
-            var context = Xamarin.Forms.Forms.Context as Context;
+            var context = Xamarin.Forms.Forms.Context;
             var activity = context as Activity;
             var app = Xamarin.Forms.Application.Current as App;
             if ((mKeyboardView == null && activity != null && context != null) || (mKeyboardView != null && m_PreContext != context))
@@ -217,7 +217,7 @@ namespace MIRAREN.Droid
 
         public void SetCustomKeyboard(int keyBoardState, Keyboard keyboardtype)
         {
-            Context _context = Xamarin.Forms.Forms.Context as Context;
+            Context _context = Xamarin.Forms.Forms.Context;
             Activity activity = _context as Activity;
 
             if (mKeyboardView != null)
@@ -264,27 +264,27 @@ namespace MIRAREN.Droid
             sessionLayout[app.ActiveSession] = nSelKeyCode;
             switch (nSelKeyCode)
             {
-                case -2:
+                case Constants.CAPS_UC_PRESS:
                     SetCustomKeyboard(Resource.Xml.us_intl_5250_qwerty_uppercase, mQwertyUCKeyboardLayout5250);
                     break;
 
-                case -1:
+                case Constants.CAPS_LC_PRESS:
                     SetCustomKeyboard(Resource.Xml.us_intl_5250_qwerty_lowercase, mQwertyLCKeyboardLayout5250);
                     break;
 
-                case -3:
+                case Constants.AID_LAYOUT:
                     SetCustomKeyboard(Resource.Xml.us_intl_5250_aid, mAIDKeyboardLayout5250_1);
                     break;
 
-                case -4:
+                case Constants.NUMERIC_LAYOUT:
                     SetCustomKeyboard(Resource.Xml.us_intl_5250_num, mNumKeyboardLayout5250);
                     break;
 
-                case -5:
+                case Constants.FUNC_LAYOUT:
                     SetCustomKeyboard(Resource.Xml.us_intl_5250_functions, mFuncKeyboardLayout5250);
                     break;
 
-                case -6:
+                case Constants.QWR_LAYOUT:
                     SetCustomKeyboard(Resource.Xml.us_intl_5250_qwerty_lowercase, mQwertyLCKeyboardLayout5250);
                     break;
             }
@@ -303,30 +303,30 @@ namespace MIRAREN.Droid
             switch (nSelKeyCode)
             {
 
-                case -5: // Function keyboard
+                case Constants.FUNC_LAYOUT: // Function keyboard
                     mKeyboardView.Keyboard = mFuncKeyboardLayoutANSI;
                     m_nKeyboardState = Resource.Xml.ansi_abnt_functions;
                     break;
 
-                case -3: // AID keyboard
+                case Constants.AID_LAYOUT: // AID keyboard
                     mKeyboardView.Keyboard = mAIDKeyboardLayoutANSI;
                     m_nKeyboardState = Resource.Xml.ansi_abnt_aid;
                     break;
 
-                case -4: // Num keyboard
+                case Constants.NUMERIC_LAYOUT: // Num keyboard
                     mKeyboardView.Keyboard = mNumKeyboardLayoutANSI;
                     m_nKeyboardState = Resource.Xml.ansi_16_bit_num;
                     break;
 
-                case -2: // UC
+                case Constants.CAPS_UC_PRESS: // UC
                     SetCustomKeyboard(Resource.Xml.us_intl_5250_qwerty_uppercase, mQwertyUCKeyboardLayoutANSI);
                     break;
 
-                case -1:   // LC
+                case Constants.CAPS_LC_PRESS:   // LC
                      SetCustomKeyboard(Resource.Xml.us_intl_5250_qwerty_lowercase, mQwertyLCKeyboardLayoutANSI);
                     break;
 
-                case -6:   // LC
+                case Constants.QWR_LAYOUT:   // LC
                     SetCustomKeyboard(Resource.Xml.us_intl_5250_qwerty_lowercase, mQwertyLCKeyboardLayoutANSI);
                     break;
             }
@@ -335,27 +335,27 @@ namespace MIRAREN.Droid
         {
             switch (layoutLabel)
             {
-                case -2:
+                case Constants.CAPS_UC_PRESS:
                     mKeyboardView.Keyboard = mQwertyUCKeyboardLayout5250;
                     break;
 
-                case -1:
+                case Constants.CAPS_LC_PRESS:
                     mKeyboardView.Keyboard = mQwertyLCKeyboardLayout5250;
                     break;
 
-                case -3:
+                case Constants.AID_LAYOUT:
                     mKeyboardView.Keyboard = mAIDKeyboardLayout5250_1;
                     break;
 
-                case -4:
+                case Constants.NUMERIC_LAYOUT:
                     mKeyboardView.Keyboard = mNumKeyboardLayout5250;
                     break;
 
-                case -5:
+                case Constants.FUNC_LAYOUT:
                     mKeyboardView.Keyboard = mFuncKeyboardLayout5250;
                     break;
 
-                case -6:
+                case Constants.QWR_LAYOUT:
                     mKeyboardView.Keyboard = mQwertyLCKeyboardLayout5250;
                     break;
             }
@@ -365,27 +365,27 @@ namespace MIRAREN.Droid
         {
             switch (layoutLabel)
             {
-                case -2:
+                case Constants.CAPS_UC_PRESS:
                     mKeyboardView.Keyboard = mQwertyUCKeyboardLayoutANSI;
                     break;
 
-                case -1:
+                case Constants.CAPS_LC_PRESS:
                     mKeyboardView.Keyboard = mQwertyLCKeyboardLayoutANSI;
                     break;
 
-                case -3:
+                case Constants.AID_LAYOUT:
                     mKeyboardView.Keyboard = mAIDKeyboardLayoutANSI;
                     break;
 
-                case -4:
+                case Constants.NUMERIC_LAYOUT:
                     mKeyboardView.Keyboard = mNumKeyboardLayoutANSI;
                     break;
 
-                case -5:
+                case Constants.FUNC_LAYOUT:
                     mKeyboardView.Keyboard = mFuncKeyboardLayoutANSI;
                     break;
 
-                case -6:
+                case Constants.QWR_LAYOUT:
                     mKeyboardView.Keyboard = mQwertyLCKeyboardLayoutANSI;
                     break;
             }
@@ -406,7 +406,7 @@ namespace MIRAREN.Droid
 
         public DeviceOrientations GetOrientation()
         {
-            Context context = Xamarin.Forms.Forms.Context as Context;
+            Context context = Xamarin.Forms.Forms.Context;
 
              var windowManager = Android.App.Application.Context.GetSystemService(Context.WindowService).JavaCast<IWindowManager>();
 
@@ -427,7 +427,7 @@ namespace MIRAREN.Droid
         public bool CustomKeyboardFileExists()
         {
             bool IsCustomfileExists = false;
-            Context context = Xamarin.Forms.Forms.Context as Context;
+            Context context = Xamarin.Forms.Forms.Context;
             try
             {
                 String dir = Android.OS.Environment.ExternalStorageDirectory.AbsolutePath;
@@ -482,8 +482,8 @@ namespace MIRAREN.Droid
 
         public int GetWidthOfScreen()
         {
-            Context context = Xamarin.Forms.Forms.Context as Context;
-            return (int)(context.Resources.DisplayMetrics.WidthPixels);
+            Context context = Xamarin.Forms.Forms.Context;
+            return context.Resources.DisplayMetrics.WidthPixels;
         }
 
         public string ValidateXml(System.IO.Stream XSDFileStream, System.IO.Stream XMLFilePath)
