@@ -89,7 +89,7 @@ namespace MIRAREN.Droid
                 {
                     uploadFilePath = uploadFilePath.Substring(0, uploadFilePath.LastIndexOf('.'));
                 }
-                if (App.m_objConfigReader.m_SnapShotSettings.m_IsImageUploadTypeNetworkShare.Equals(0))
+                if (App.m_objConfigReader.m_SnapShotSettings.m_IsImageUploadTypeNetworkShare.Equals((int)TEConfigReader.ImageUploadType.FTP))
                 {
                     String FtpIPAddress = "ftp://" + remoteHost+"/";
                     if (!string.IsNullOrEmpty(remoteHostImageFolder))
@@ -216,14 +216,14 @@ namespace MIRAREN.Droid
 
             if (macAddr == "02:00:00:00:00:00")
             {
-                Java.Util.IEnumeration ISO = Java.Net.NetworkInterface.NetworkInterfaces;
-                while (ISO.HasMoreElements)
+                Java.Util.IEnumeration networkInterfaces = Java.Net.NetworkInterface.NetworkInterfaces;
+                while (networkInterfaces.HasMoreElements)
                 {
-                    Java.Net.NetworkInterface downloadFile = (Java.Net.NetworkInterface)ISO.NextElement();
-                    if (downloadFile.Name.ToLower().Contains("wlan"))
+                    Java.Net.NetworkInterface netInterface = (Java.Net.NetworkInterface)networkInterfaces.NextElement();
+                    if (netInterface.Name.ToLower().Contains("wlan"))
                     {
                         
-                        byte[] hwAddr = downloadFile.GetHardwareAddress();
+                        byte[] hwAddr = netInterface.GetHardwareAddress();
                         var mac_value = hwAddr == null ? null : BitConverter.ToString(hwAddr);
                         if(!string.IsNullOrWhiteSpace(mac_value)){
                         macAddr = mac_value.Trim().ToUpper().Replace("-", ":");

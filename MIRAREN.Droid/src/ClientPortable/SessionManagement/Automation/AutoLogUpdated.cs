@@ -115,7 +115,7 @@ namespace MIRAREN.Droid
 
         private bool ParseDataFile(string strLineToParse)
         {
-            if (m_protocolType == 1)
+            if (m_protocolType == (int)TEConfigReader.PROTOCOL.SSH)
             {
                 Log.Debug("AutoLog-ParseDataFile", "ProtocolType :" + m_protocolType);
                 return this.ParseSSHProtocolData(strLineToParse);
@@ -311,9 +311,7 @@ namespace MIRAREN.Droid
                 case CMNDS.WaitFor:
                     {
                         //check for length
-                        //bug id: 4263294
-                        //enhancement id:4412516
-                        if (strData.Length > 20)
+                        if (strData.Length > Constants.MAX_WAITFOR_SIZE)
                         {
                             ret = false;
                             Log.Error("ParseString:", "WaitFor strings cannot exceed 20 characters in length");
@@ -518,8 +516,7 @@ namespace MIRAREN.Droid
             }
             catch (Exception ex)
             {
-                string strTmp = ex.Message;
-                Log.Error("ParseString:", strTmp);
+                Log.Error("ParseString:", ex.Message);
             }
         }
 
@@ -649,8 +646,7 @@ namespace MIRAREN.Droid
                     //if no control key is found send the value as it is
                     else
                     {
-                        var strQD = buf[nCurrentIndex].ToString();
-                        m_objTelnetConnection.SendAndProcessData(strQD);
+                        m_objTelnetConnection.SendAndProcessData(buf[nCurrentIndex].ToString());
                         i = nCurrentIndex;
                     }
 
