@@ -320,9 +320,7 @@ namespace MIRAREN.Droid
 						as Android.Views.LayoutInflater;
 					if (objInflater != null)
 					{
-							//Bug Fix - 16 : dated 20th Sep 2016
-							//To implement the change request for password masking as per the Bug report 
-							Android.Views.View layout = objInflater.Inflate (2130903082, null);
+							Android.Views.View layout = objInflater.Inflate (Resource.Layout.exit_password, null);
 							objBuilder.SetView (layout);
 							objBuilder.SetTitle (Constants.LABEL_LOGOUT);
 							Android.Widget.EditText objEdtPassword =(Android.Widget.EditText) layout.FindViewById (Resource.Id.editText_password); 
@@ -357,8 +355,7 @@ namespace MIRAREN.Droid
 				}
                 catch (Exception ex)
                 {
-                    String temp = ex.Message;
-                    Log.Error("ExitApplication: ShowExitPasswordDialog", temp);
+                    Log.Error("ExitApplication: ShowExitPasswordDialog", ex.Message);
                 }
 			}
 		}

@@ -878,8 +878,7 @@ namespace MIRAREN.Droid
                             Log.Debug(TAG, "Description not available for key : " + entry.Key);
                         }
                         Log.Debug(TAG, "WriteMapToXml entry.Key : " + entry.Key);
-                        string value = entry.Value.ToString();
-                        writer.WriteString(value);
+                        writer.WriteString(entry.Value.ToString());
                         writer.WriteEndElement();
                     }
                 }
