@@ -29,7 +29,7 @@ private EmulationDisplayScreen mobjDisplayScreen;
 
                     if (mobjDisplayScreen.MaxCloumnVisible > 14)
                     {
-                        mobjDisplayScreen.MaxCloumnVisible = (int)(mobjDisplayScreen.MaxCloumnVisible - 4);
+                        mobjDisplayScreen.MaxCloumnVisible = (int)(mobjDisplayScreen.MaxCloumnVisible - Constants.PINCH_X_SCALE);
                     }
                     else
                     {
@@ -37,7 +37,7 @@ private EmulationDisplayScreen mobjDisplayScreen;
                     }
                     if (mobjDisplayScreen.MaxRowVisible > 6)
                     {
-                        mobjDisplayScreen.MaxRowVisible = (int)(mobjDisplayScreen.MaxRowVisible - 1);
+                        mobjDisplayScreen.MaxRowVisible = (int)(mobjDisplayScreen.MaxRowVisible - Constants.PINCH_Y_SCALE);
                     }
                     else
                     {
@@ -49,7 +49,7 @@ private EmulationDisplayScreen mobjDisplayScreen;
 
                     if (mobjDisplayScreen.MaxCloumnVisible < 76)
                     {
-                        mobjDisplayScreen.MaxCloumnVisible = (int)(mobjDisplayScreen.MaxCloumnVisible + 4);
+                        mobjDisplayScreen.MaxCloumnVisible = (int)(mobjDisplayScreen.MaxCloumnVisible + Constants.PINCH_X_SCALE);
                     }
                     else
                     {
@@ -57,7 +57,7 @@ private EmulationDisplayScreen mobjDisplayScreen;
                     }
                     if (mobjDisplayScreen.MaxRowVisible < 23)
                     {
-                        mobjDisplayScreen.MaxRowVisible = (int)(mobjDisplayScreen.MaxRowVisible + 1);
+                        mobjDisplayScreen.MaxRowVisible = (int)(mobjDisplayScreen.MaxRowVisible + Constants.PINCH_Y_SCALE);
                     }
                     else
                     {

@@ -1471,7 +1471,7 @@ namespace MIRAREN.Droid
             string[] ipparts = hostIp.Split(new Char[] { '.' });
 
 			string serialNumber;
-			if ((int)Build.VERSION.SdkInt >= 26)
+			if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
 			{
 				serialNumber = Build.GetSerial();
 			}

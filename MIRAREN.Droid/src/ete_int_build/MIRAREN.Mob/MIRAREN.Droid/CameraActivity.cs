@@ -312,7 +312,7 @@ namespace MIRAREN.Droid
         {
             try
             {
-                if ((int)Build.VERSION.SdkInt >= 26)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.O)
                 {
                     m_serialNumber = Build.GetSerial();
                 }
@@ -334,9 +334,9 @@ namespace MIRAREN.Droid
                 }
                 if (m_image_fileName_Original.Contains("%S"))
                 {
-                    if (m_serialNumber.Length >= 11)
+                    if (m_serialNumber.Length >= Constants.WILD_CARD_SERIAL_NUMBER_LENGTH)
                     {
-                        m_image_fileName = m_image_fileName.Replace("%S", m_serialNumber.Substring(0, 11));
+                        m_image_fileName = m_image_fileName.Replace("%S", m_serialNumber.Substring(0, Constants.WILD_CARD_SERIAL_NUMBER_LENGTH));
                     }
                     else
                     {
@@ -494,8 +494,8 @@ namespace MIRAREN.Droid
             Canvas canvas = new Canvas(testBitmap);
             canvas.DrawBitmap(overlaidbitmap, 0f, 0f, paint);
 
-            int x = (int)canvas.Width / 2 - 2;
-            float y = (int)(canvas.Height / 2) - (paint.Descent() + paint.Ascent()) / 2; //this makes the text vertically centered
+            int x = canvas.Width / 2 - 2;
+            float y = canvas.Height / 2 - (paint.Descent() + paint.Ascent()) / 2; //this makes the text vertically centered
 
             y = (testBitmap.Height - m_TextSize - paint.Descent());
 
