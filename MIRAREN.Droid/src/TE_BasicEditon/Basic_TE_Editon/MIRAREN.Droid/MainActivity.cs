@@ -76,9 +76,9 @@ namespace MIRAREN.Droid
 
         ManualResetEvent mobjWaitForPromptStatus = new ManualResetEvent(false);
 
-        private string[] prefix = new string[4];
-        private string[] suffix = new string[4];
-        Dictionary<string, object>[] settings = new Dictionary<string, object>[4];
+        private string[] prefix = new string[Constants.MAX_SESSIONS];
+        private string[] suffix = new string[Constants.MAX_SESSIONS];
+        Dictionary<string, object>[] settings = new Dictionary<string, object>[Constants.MAX_SESSIONS];
 
         public bool m_IsAdminLoggedIn;
         public bool m_bSingleUserMode;
@@ -158,7 +158,7 @@ namespace MIRAREN.Droid
         bool m_bIsPrivateKeyEnable = false;
         AlertDialog SSHdialog;
         bool bCanCancel = false;
-        EditText userNameBox, passwordName;
+        EditText userNameBox, passwordBox;
         public static string isProvisionTurnedON;
 
         public App ApplicationObj
@@ -180,7 +180,7 @@ namespace MIRAREN.Droid
                 if (ni != null && ni.IsConnectedOrConnecting)
                 {
                     Log.Debug(TAG, "There's new network connectivity");
-                    for (int iSessionCount = 0; iSessionCount < 4; iSessionCount++)
+                    for (int iSessionCount = 0; iSessionCount < Constants.MAX_SESSIONS; iSessionCount++)
                     {
                         try
                         {
@@ -196,7 +196,7 @@ namespace MIRAREN.Droid
                 if (intent.GetBooleanExtra(Android.Net.ConnectivityManager.ExtraNoConnectivity, false))
                 {
                     Log.Debug(TAG, "There's no network connectivity");
-                    for (int iSessionCount = 0; iSessionCount < 4; iSessionCount++)
+                    for (int iSessionCount = 0; iSessionCount < Constants.MAX_SESSIONS; iSessionCount++)
                     {
                         try
                         {
@@ -1248,8 +1248,7 @@ namespace MIRAREN.Droid
             }
             catch (Exception ex)
             {
-                string strMsg = ex.Message;
-                Log.Error("Autolog:CheckForAutoLoginFile", strMsg);
+                Log.Error("Autolog:CheckForAutoLoginFile", ex.Message);
             }
             return "";
         }
@@ -1265,10 +1264,10 @@ namespace MIRAREN.Droid
         }
         public void UpdateSessionText(string strSessionName)
         {
-            if (strSessionName.Length > 11)
+            if (strSessionName.Length > Constants.MAX_LIMIT_SESSION_NAME)
             {
-                int nIndex = strSessionName.Length - 11;
-                strSessionName = strSessionName.Remove(11, nIndex);
+                int nRemoveCount = strSessionName.Length - Constants.MAX_LIMIT_SESSION_NAME;
+                strSessionName = strSessionName.Remove(Constants.MAX_LIMIT_SESSION_NAME, nRemoveCount);
             }
             m_objApp.EmulationText.Text = strSessionName;
         }
@@ -1295,7 +1294,7 @@ namespace MIRAREN.Droid
                     {
                         mbExitThread = true;
                     }
-                    else if (miRetryAttempts[objTelnetCon.SessionIndex] < 3)
+                    else if (miRetryAttempts[objTelnetCon.SessionIndex] < Constants.MAX_RETRIES)
                     {
                         m_isReconnecting[objTelnetCon.SessionIndex] = true;
                         mobjReconnectionTimer.Start();
@@ -1305,9 +1304,9 @@ namespace MIRAREN.Droid
                     else if (mObjListPromptReconnects[objTelnetCon.SessionIndex])
                     {
                         TimeSpan timeDiff = (DateTime.Now - objTelnetCon.m_datetime);
-                        if (timeDiff.TotalMilliseconds < 30000)
+                        if (timeDiff.TotalMilliseconds < Constants.RETRY_INTERVAL)
                         {
-                            Thread.Sleep(30000 - (int)timeDiff.TotalMilliseconds);
+                            Thread.Sleep(Constants.RETRY_INTERVAL - (int)timeDiff.TotalMilliseconds);
                             objTelnetCon.m_datetime = DateTime.Now;
                         }
                         if (m_objApp.ActiveSession != objTelnetCon.SessionIndex)
@@ -1373,16 +1372,16 @@ namespace MIRAREN.Droid
         }
         private void StopReconnectTimer()
         {
-            Boolean bIsStopTimer = false;
+            Boolean bIsReconnecting = false;
             for (int iSessionCount = 0; iSessionCount < m_objApp.TEConfigReader.m_ListOfSessions.Count && iSessionCount < m_isReconnecting.Count; iSessionCount++)
             {
                 if (m_isReconnecting[iSessionCount])
                 {
-                    bIsStopTimer = true;
+                    bIsReconnecting = true;
                 }
             }
 
-            if (bIsStopTimer == false || m_bExitTE == true)
+            if (bIsReconnecting == false || m_bExitTE == true)
             {
                 mobjReconnectionTimer.Stop();
             }
@@ -1702,8 +1701,8 @@ namespace MIRAREN.Droid
 
             var view = factory.Inflate(Resource.Layout.SSHLoginLayout, null);
             userNameBox = view.FindViewById(Resource.Id.userName) as EditText;
-            passwordName = view.FindViewById(Resource.Id.userPassword) as EditText;
-            passwordName.EditorAction += HandleEditorAction;
+            passwordBox = view.FindViewById(Resource.Id.userPassword) as EditText;
+            passwordBox.EditorAction += HandleEditorAction;
             var secretKey = view.FindViewById(Resource.Id.SecretKeyView) as LinearLayout;
 
             if (m_bIsPrivateKeyEnable && secretKey != null)
@@ -1725,11 +1724,11 @@ namespace MIRAREN.Droid
                     {
                         stars += "*";
                     }
-                    if (passwordName != null)
+                    if (passwordBox != null)
                     {
-                        passwordName.Text = stars;
-                        passwordName.SetOnKeyListener(null);
-                        passwordName.Focusable = false;
+                        passwordBox.Text = stars;
+                        passwordBox.SetOnKeyListener(null);
+                        passwordBox.Focusable = false;
                         bPasswordAvailable = true;
                     }
                 }
@@ -1758,12 +1757,12 @@ namespace MIRAREN.Droid
                     }
                     else
                     {
-                        if (userNameBox.Text.Trim() != "" && passwordName.Text.Trim() != "")
+                        if (userNameBox.Text.Trim() != "" && passwordBox.Text.Trim() != "")
                         {
                             connectionParameters.m_UserName = userNameBox.Text.Trim();
                             if (!bPasswordAvailable)
                             {
-                                connectionParameters.m_Password = passwordName.Text.Trim();
+                                connectionParameters.m_Password = passwordBox.Text.Trim();
                             }
                             bCanCancel = false;
                             m_ShowSSHLoginAndProceed.Set();
@@ -1787,11 +1786,11 @@ namespace MIRAREN.Droid
                 SSHdialog.Show();
         }
 
-        bool HandleKeyPress(Keycode keyCode, KeyEvent e, int keycode1)
+        bool HandleKeyPress(Keycode keyCode, KeyEvent e, int unicodeChar)
         {
             if (e.UnicodeChar != 0 || !e.IsShiftPressed)
             {
-                char cRead = (char)keycode1;
+                char cRead = (char)unicodeChar;
                 Log.Info(TAG, "KeyCode : " + keyCode);
                 // This is where we intercept control keys
 
@@ -1800,31 +1799,31 @@ namespace MIRAREN.Droid
                     isCntrlPressed = e.IsCtrlPressed;
 					return true;
                 }
-                else if ((Keycode)67 == keyCode)  // BackSpace is Delete
+                else if (Keycode.Del == keyCode)  // BackSpace is Delete
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue("Backspace", false);
                 }
-                else if ((Keycode)22 == keyCode)
+                else if (Keycode.DpadRight == keyCode)
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue("RightArrow", false);
                 }
-                else if ((Keycode)21 == keyCode)
+                else if (Keycode.DpadLeft == keyCode)
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue("LeftArrow", false);
                 }
-                else if ((Keycode)19 == keyCode)
+                else if (Keycode.DpadUp == keyCode)
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue("UpArrow", false);
                 }
-                else if ((Keycode)20 == keyCode)
+                else if (Keycode.DpadDown == keyCode)
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue("DownArrow", false);
                 }
-                else if ((Keycode)61 == keyCode)
+                else if (Keycode.Tab == keyCode)
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue("Tab", false);
                 }
-                else if ((Keycode)66 == keyCode)
+                else if (Keycode.Enter == keyCode)
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue("Enter", false);
                 }
@@ -1832,7 +1831,7 @@ namespace MIRAREN.Droid
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue("Attention", false);
                 }
-                else if (INSERT_KEY == (int)keyCode || (Keycode)124 == keyCode)
+                else if (INSERT_KEY == (int)keyCode || Keycode.Insert == keyCode)
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue("Insert", false);
                 }
@@ -1856,7 +1855,7 @@ namespace MIRAREN.Droid
                 {
                     QueueForKeyListener.Enqueue("RollDown", false);
                 }
-                else if (CLEAR_KEY == (int)keyCode || (Keycode)28 == keyCode)
+                else if (CLEAR_KEY == (int)keyCode || Keycode.Clear == keyCode)
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue("Clear", false);
                 }
@@ -1896,9 +1895,9 @@ namespace MIRAREN.Droid
                 {
                     QueueForKeyListener.Enqueue("FieldMinus", false);
                 }
-                else if (131 == (int)keyCode || 132 == (int)keyCode || 133 == (int)keyCode || 134 == (int)keyCode
-                        || 135 == (int)keyCode || 136 == (int)keyCode || 137 == (int)keyCode || 138 == (int)keyCode
-                        || 139 == (int)keyCode || 140 == (int)keyCode || 141 == (int)keyCode || 142 == (int)keyCode)
+                else if (Keycode.F1 == keyCode || Keycode.F2 == keyCode || Keycode.F3 == keyCode || Keycode.F4 == keyCode
+                        || Keycode.F5 == keyCode || Keycode.F6 == keyCode || Keycode.F7 == keyCode || Keycode.F8 == keyCode
+                        || Keycode.F9 == keyCode || Keycode.F10 == keyCode || Keycode.F11 == keyCode || Keycode.F12 == keyCode)
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue(keyCode.ToString(), false);
                 }
@@ -1950,7 +1949,7 @@ namespace MIRAREN.Droid
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue("F24", false);
                 }
-                else if (111 == (int)keyCode)
+                else if (Keycode.Escape == keyCode)
                 {
                     ClientHostCommLayerPCL.QueueForKeyListener.Enqueue("Escape", false);
                 }
@@ -1989,7 +1988,7 @@ namespace MIRAREN.Droid
 
         public override bool OnKeyDown([GeneratedEnum] Keycode keyCode, KeyEvent e)
         {
-            int keycode1 = e.UnicodeChar;
+            int unicodeChar = e.UnicodeChar;
 
             if (Keycode.Back == keyCode)
             {
@@ -2008,17 +2007,17 @@ namespace MIRAREN.Droid
             else if (keyCode == Keycode.Tab)
             {
                 Log.Debug(TAG, "Tab Key Handled");
-                HandleKeyPress(keyCode, e, keycode1);
+                HandleKeyPress(keyCode, e, unicodeChar);
                 return true;
             }
             else if (keyCode == Keycode.Escape)
             {
                 Log.Debug(TAG, "Escape Key Handled");
-                HandleKeyPress(keyCode, e, keycode1);
+                HandleKeyPress(keyCode, e, unicodeChar);
                 return true;
             }
 
-            return HandleKeyPress(keyCode, e, keycode1);
+            return HandleKeyPress(keyCode, e, unicodeChar);
         }
 
         protected override void OnPause()
@@ -2248,7 +2247,7 @@ namespace MIRAREN.Droid
                 string folderPath = Android.OS.Environment.ExternalStorageDirectory.AbsolutePath;
                 string strMediaPath = System.IO.Path.Combine("honeywell/ETE/Media", "critical.wav");
                 string fileName = System.IO.Path.Combine(folderPath, strMediaPath);
-                string strMediaFile = Path.Combine(folderPath, "honeywell/ETE/Media");
+                string strMediaFolder = Path.Combine(folderPath, "honeywell/ETE/Media");
 
                 var file = new Java.IO.File(fileName);
                 var context = Forms.Context;
@@ -2259,9 +2258,9 @@ namespace MIRAREN.Droid
                 {
                     try
                     {
-                        if (!Directory.Exists(strMediaFile))
+                        if (!Directory.Exists(strMediaFolder))
                         {
-                            Directory.CreateDirectory(strMediaFile);
+                            Directory.CreateDirectory(strMediaFolder);
                         }
                         using (var br = new BinaryReader(context.Assets.Open("critical.wav")))
                         {
@@ -2286,8 +2285,8 @@ namespace MIRAREN.Droid
                 {
                     try
                     {
-                        var afd = new FileInputStream(file);
-                        App.mediaPlayer.SetDataSource(afd.FD);
+                        var inputStream = new FileInputStream(file);
+                        App.mediaPlayer.SetDataSource(inputStream.FD);
                         App.mediaPlayer.Prepare();
                         return;
                     }
