@@ -99,8 +99,7 @@ namespace MIRAREN.Droid
             m_forLoopColumnPreviousState = 0;
             m_forLoopRowPreviousState = 0;
 
-            Xamarin.Forms.Application temp = Xamarin.Forms.Application.Current;
-            m_app = temp as App;
+            m_app = Xamarin.Forms.Application.Current as App;
             if (m_app != null)
             {
                 m_iActiveSession = m_app.ActiveSession;                
@@ -187,10 +186,10 @@ namespace MIRAREN.Droid
                 }
                 m_app.HostIP.Text = m_app.TEConfigReader.m_ListOfSessions[iSessionIndex].m_listHostInformation[0].m_HostIP;
                 string sTitle = m_app.TEConfigReader.m_ListOfSessions[iSessionIndex].m_SessionName;
-                if (sTitle.Length > 11)
+                if (sTitle.Length > Constants.MAX_LIMIT_SESSION_NAME)
                 {
-                    int removeChars = sTitle.Length - 11;
-                    sTitle = sTitle.Remove(11,removeChars);
+                    int removeChars = sTitle.Length - Constants.MAX_LIMIT_SESSION_NAME;
+                    sTitle = sTitle.Remove(Constants.MAX_LIMIT_SESSION_NAME,removeChars);
 
                 } 
                 m_app.EmulationText.Text = sTitle;
@@ -210,8 +209,7 @@ namespace MIRAREN.Droid
             }
             catch (Exception ex)
             {
-                string val = ex.Message;
-                Log.Error("Autolog:CheckForAutoLoginFile", val);
+                Log.Error("Autolog:CheckForAutoLoginFile", ex.Message);
                 if((ex is UnauthorizedAccessException) || ex.Message.Contains("Access to the path/storage/emulated/0/examplecorpis denied."))
                 {
                     Log.Debug("EmulationDisplayScreen", "Provisioning Mode not turned ONDisplaying Alert");
@@ -321,11 +319,11 @@ namespace MIRAREN.Droid
                 paint.SetTypeface(Typeface.Monospace);
 
                 paint.TextSize = 30;
-                string measuredContext = "A";
+                string measuredText = "A";
 
 
                 Rect measuredTextBounds = new Rect();
-                paint.GetTextBounds(measuredContext, 0, measuredContext.Length, measuredTextBounds);
+                paint.GetTextBounds(measuredText, 0, measuredText.Length, measuredTextBounds);
                 m_ObjWidht = measuredTextBounds.Width();
                 m_ObjHeight = (measuredTextBounds.Height()) + 1;
             }
@@ -354,15 +352,15 @@ namespace MIRAREN.Droid
                 float availableWidth = nCharWidth - PaddingLeft - PaddingRight;
                 float availableHeight = nCharheight - PaddingTop - PaddingBottom;
 
-                float targetFontSizeMin = 1;
+                float target_threshold = 1;
                 float targetFontSizeMax = availableHeight;
-                float target_threshold = 2;
+                float targetFontSizeMin = 2;
 
                 using (Rect bounds = new Rect())
                 {
-                    while ((targetFontSizeMax - target_threshold) > targetFontSizeMin)
+                    while ((targetFontSizeMax - targetFontSizeMin) > target_threshold)
                     {
-                        float tTextSize = (targetFontSizeMax + target_threshold) / 2;
+                        float tTextSize = (targetFontSizeMax + targetFontSizeMin) / 2;
                         m_ObjPaint.TextSize = tTextSize;
 
                         m_ObjPaint.GetTextBounds(MeasureText, 0, MeasureText.Length, bounds);
@@ -374,11 +372,11 @@ namespace MIRAREN.Droid
                         else
                         {
                             // too small
-                            target_threshold = tTextSize;
+                            targetFontSizeMin = tTextSize;
                         }
                     }
 
-                    m_ObjPaint.TextSize = target_threshold;
+                    m_ObjPaint.TextSize = targetFontSizeMin;
                 }
             }
         }
@@ -715,9 +713,9 @@ namespace MIRAREN.Droid
 
         public void PanScreen(int xmove, int ymove)
         {
-            var m_UnderlyingVirtualTerminal = SharedVirtualTerminal.DisplayVirtualTerminal;
-            int rows = m_UnderlyingVirtualTerminal.Screen.Rows;
-            int columns = m_UnderlyingVirtualTerminal.Screen.Columns;
+            var objTerminal = SharedVirtualTerminal.DisplayVirtualTerminal;
+            int rows = objTerminal.Screen.Rows;
+            int columns = objTerminal.Screen.Columns;
             isPanning = true;
 
             int upperRow = m_forLoopRowStart;
@@ -962,19 +960,19 @@ namespace MIRAREN.Droid
                     m_forLoopColumnStart = forLoopColumnPreviousState;
                     m_forLoopRowStart = forLoopRowPreviousState;
 
-                    int currCurrentColumn = td.Screen.CursorLeft;
+                    int currCursorColumn = td.Screen.CursorLeft;
                     int currCursorRow = td.Screen.CursorTop;
 
 
-                    TerminalCell cell1 = Cells[currCursorRow*position + currCurrentColumn];
+                    TerminalCell cell1 = Cells[currCursorRow*position + currCursorColumn];
                     charTODraw[0] = cell1.Character;
                     m_ObjPaint.Color = global::Android.Graphics.Color.Black;
 
                     if (cell1.Character != ' ' && (int)cell1.DAQProp != 0x80 && cell1.ForeColor != SCREEN_COLOR_VALUE)
                     {//row changes start from zero
-                        currCurrentColumn = currCurrentColumn - m_forLoopColumnStart;
+                        currCursorColumn = currCursorColumn - m_forLoopColumnStart;
                         currCursorRow = currCursorRow - m_forLoopRowStart;
-                        canvas.DrawText(charTODraw, 0, 1, currCurrentColumn * m_ObjWidht, (currCursorRow + 1) * m_ObjHeight - m_ObjPaint.Descent(), m_ObjPaint);
+                        canvas.DrawText(charTODraw, 0, 1, currCursorColumn * m_ObjWidht, (currCursorRow + 1) * m_ObjHeight - m_ObjPaint.Descent(), m_ObjPaint);
                     }
                     Cells = null;
                 }
