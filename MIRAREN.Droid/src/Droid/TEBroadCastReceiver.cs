@@ -35,9 +35,9 @@ namespace MIRAREN.Droid
                 if (Xamarin.Forms.Forms.Context == null) Xamarin.Forms.Forms.Init(context, null);
                 
                 ISharedPreferences globalPreferences = PreferenceManager.GetDefaultSharedPreferences(context);
-                String packageName = ai.MetaData.GetString("com.honeywell.ezconfig.PLUGIN_NAME");
+                String pluginName = ai.MetaData.GetString("com.honeywell.ezconfig.PLUGIN_NAME");
                 String assetName = ai.MetaData.GetString("com.honeywell.ezconfig.DEFAULTS_XML");
-                Log.Debug(TEBroadCastReceiver.TAG, "Name is : " + packageName);
+                Log.Debug(TEBroadCastReceiver.TAG, "Name is : " + pluginName);
                 Log.Debug(TEBroadCastReceiver.TAG, "Asset is : " + assetName);
 
                 ISharedPreferences teSharedPreferences = PreferenceManager.GetDefaultSharedPreferences(context);

@@ -480,7 +480,7 @@ namespace MIRAREN.Droid
                 overlaidbitmap = bitmap;
             }
 
-            Bitmap testBitmap = Bitmap.CreateBitmap(overlaidbitmap.Width, overlaidbitmap.Height + padding, Bitmap.Config.Rgb565);
+            Bitmap captionedBitmap = Bitmap.CreateBitmap(overlaidbitmap.Width, overlaidbitmap.Height + padding, Bitmap.Config.Rgb565);
 
             Paint paint = new Paint();
             paint.Color = Color.White;
@@ -491,13 +491,13 @@ namespace MIRAREN.Droid
             Android.Graphics.Rect textsize = new Rect();
             paint.GetTextBounds(text, 0, text.Length, textsize);
 
-            Canvas canvas = new Canvas(testBitmap);
+            Canvas canvas = new Canvas(captionedBitmap);
             canvas.DrawBitmap(overlaidbitmap, 0f, 0f, paint);
 
             int x = canvas.Width / 2 - 2;
             float y = canvas.Height / 2 - (paint.Descent() + paint.Ascent()) / 2; //this makes the text vertically centered
 
-            y = (testBitmap.Height - m_TextSize - paint.Descent());
+            y = (captionedBitmap.Height - m_TextSize - paint.Descent());
 
             if (textsize.Width() >= (canvas.Width - 10))
             {
@@ -506,13 +506,13 @@ namespace MIRAREN.Droid
 
                 canvas.DrawText(firsthalf, (float)x, y, paint);
                 canvas.DrawText(secondhalf, (float)x, y + (m_TextSize), paint);
-                return testBitmap;
+                return captionedBitmap;
             }
             else
             {
                 canvas.DrawText(text, x, y, paint);
             }
-            return testBitmap;
+            return captionedBitmap;
         }
 
         public static int convertToPixels(Context context, int nDP)
