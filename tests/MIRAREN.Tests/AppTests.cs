@@ -155,8 +155,9 @@ namespace MIRAREN.Tests
 					screen.DispatchTouchEvent (MotionEvent.Obtain (at, at + 30, MotionEventActions.Up, 50, 50, 0));
 				}
 			});
-			Assert.True (Until (() => !App.m_objBasicLayout.StatusLine.IsVisible));
-			Assert.False (Xamarin.Forms.NavigationPage.GetHasNavigationBar (App.m_objBasicLayout));
+			// The status line goes first, the navigation bar a moment later on the UI thread.
+			Assert.True (Until (() => !App.m_objBasicLayout.StatusLine.IsVisible
+				&& !Xamarin.Forms.NavigationPage.GetHasNavigationBar (App.m_objBasicLayout)));
 		}
 
 		[Fact]
