@@ -87,13 +87,15 @@ namespace MIRAREN.Tests
 		[Fact]
 		public void StartConnectsTheHostAndDrawsItsScreenBehindTheLicenceDialog ()
 		{
-			var licence = Assert.Single (Device.ShownDialogs.OfType<AlertDialog> ().Where (d => d.Title == "License Expired"));
+			// The licence service and the host answer in their own time.
+			Assert.True (Until (() => Device.ShownDialogs.OfType<AlertDialog> ().Any (d => d.Title == "License Expired")));
+			var licence = Assert.Single (Device.ShownDialogs.OfType<AlertDialog> (), d => d.Title == "License Expired");
 			Assert.Equal ("Your free trial has come to an end", licence.Message);
 			Assert.Equal ("127.0.0.1", app.App.HostIP.Text);
 			Assert.Equal ("Dock", app.App.EmulationText.Text);
 
-			int lit = Drawn ().Count (p => (p & 0xffffff) != 0);
-			Assert.True (lit > 20, "the host's text is drawn: " + lit);
+			int lit = 0;
+			Assert.True (Until (() => (lit = Drawn ().Count (p => (p & 0xffffff) != 0)) > 20), "the host's text is drawn: " + lit);
 		}
 
 		EmulationDisplayScreen Screen ()
