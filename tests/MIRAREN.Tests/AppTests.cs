@@ -88,8 +88,8 @@ namespace MIRAREN.Tests
 		public void StartConnectsTheHostAndDrawsItsScreenBehindTheLicenceDialog ()
 		{
 			// The licence service and the host answer in their own time.
-			Assert.True (Until (() => Device.ShownDialogs.OfType<AlertDialog> ().Any (d => d.Title == "License Expired")));
-			var licence = Assert.Single (Device.ShownDialogs.OfType<AlertDialog> (), d => d.Title == "License Expired");
+			AlertDialog licence = null;
+			Assert.True (Until (() => (licence = Device.ShownDialogs.OfType<AlertDialog> ().SingleOrDefault (d => d.Title == "License Expired")) != null));
 			Assert.Equal ("Your free trial has come to an end", licence.Message);
 			Assert.Equal ("127.0.0.1", app.App.HostIP.Text);
 			Assert.Equal ("Dock", app.App.EmulationText.Text);
@@ -299,7 +299,7 @@ namespace MIRAREN.Tests
 			});
 		}
 
-		// A picture taken, and its caption typed into Add Text when one is given.
+		// A picture taken, and its caption typed into Add Text when one is given, until Save shows.
 		static void TakePicture (CameraActivity camera, string caption)
 		{
 			Thread.Sleep (300);
@@ -313,6 +313,7 @@ namespace MIRAREN.Tests
 				Type (add, caption);
 				Device.OnUiThread (() => add.GetButton ((int) DialogButtonType.Positive).PerformClick ());
 			}
+			Assert.True (Until (() => Showing (camera, MIRAREN.Droid.Resource.Id.okButton)));
 		}
 
 		// A picture taken, captioned when a caption is given, saved upright, and uploaded to the share.
@@ -321,7 +322,6 @@ namespace MIRAREN.Tests
 			string share = Path.Combine (Services, "share");
 			var before = Pictures (share);
 			TakePicture (camera, caption);
-			Assert.True (Until (() => Showing (camera, MIRAREN.Droid.Resource.Id.okButton)));
 			Click (camera, MIRAREN.Droid.Resource.Id.okButton);
 
 			string[] added = null;
@@ -348,7 +348,6 @@ namespace MIRAREN.Tests
 
 				// A captioned picture cancelled: the next one is turned upright all the same.
 				TakePicture (camera, "Dock 5");
-				Assert.True (Until (() => Showing (camera, MIRAREN.Droid.Resource.Id.okButton)));
 				Click (camera, MIRAREN.Droid.Resource.Id.cancelButton);
 				settings.m_IsAddTextMandate = false;
 				Snapshot (camera, null);
